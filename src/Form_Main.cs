@@ -327,12 +327,13 @@ namespace NetworkMoniteringnitWellatia7
                         document.DocumentElement.RemoveChild(node);
                     }
                 }
-                using (XmlWriter writer = document.DocumentElement.CreateNavigator().AppendChild())
-                {
-                    XmlSerializerNamespaces namespaces = new XmlSerializerNamespaces();
-                    namespaces.Add("", "");
-                    serializer.Serialize(writer, value, namespaces);
-                }
+                XmlSerializerNamespaces namespaces = new XmlSerializerNamespaces();
+                namespaces.Add("", "");
+                StringWriter text = new StringWriter();
+                serializer.Serialize(text, value, namespaces);
+                XmlDocument part = new XmlDocument();
+                part.LoadXml(text.ToString());
+                document.DocumentElement.AppendChild(document.ImportNode(part.DocumentElement, true));
             }
             document.Save(getAileConfigFileName("AileConfig.conf"));
         }

@@ -135,11 +135,7 @@ namespace NetworkMoniteringnitWellatia7
                 "Resolution", "FrameRate", "Channel", "Rotation", "Overlay",
                 "DefaultStreamDeliveryFormat:int", "DefaultResolution:int", "DefaultFrameRate:int",
                 "DefaultChannel:int", "DefaultRotation:int", "DefaultOverlay:int", "InitialDispFrameRate:int",
-                "Unit:int", "UnitChannel:int", "DefaultUnit:int", "DefaultUnitChannel:int")
-            {
-                // A model row without an initial frame rate keeps the default selection.
-                this.Columns["InitialDispFrameRate"].DefaultValue = -1;
-            }
+                "Unit:int", "UnitChannel:int", "DefaultUnit:int", "DefaultUnitChannel:int") { }
         }
         public class ViewerShowInfoDataTable : SettingsDataTable<ViewerShowInfoRow>
         {

@@ -183,6 +183,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
 
         private static string messageOf(Form form)
         {
+            if (form.GetType().Name == "MessageBoxForm") return Field<string>(form, "msgbox_text");
             Label label = form.Controls.OfType<Label>().FirstOrDefault();
             return label == null ? "" : label.Text;
         }
@@ -215,14 +216,13 @@ namespace NetworkMoniteringnitWellatia7.Tests
 
         public void Dispose()
         {
-            if (Main != null)
+            // Closes what is left open, topmost first, until the program has ended.
+            for (int i = 0; i < 100 && ui.IsAlive; i++)
             {
-                Main.BeginInvoke((Action)(() =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList()) form.Close();
-                }));
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault();
+                if (top != null) top.BeginInvoke((Action)top.Close);
+                ui.Join(200);
             }
-            ui.Join(TimeSpan.FromSeconds(20));
             Environment.CurrentDirectory = Path.GetTempPath();
             try { Directory.Delete(Folder, true); } catch (IOException) { }
         }
