@@ -1289,8 +1289,8 @@ namespace NetworkMoniteringnitWellatia7
                     return false;
                 }
 
-                //Makerが一致する項目のIndexを選択
-                if (!cameraInfo.Maker.Equals(Properties.Settings.Default.cameraMakerJVC) || !cameraInfo.Maker.Equals(Properties.Settings.Default.cameraMakerPanasonic))
+                //Makerが一致する項目のIndexを選択（JVCとPanasonicは下で機種名から枝番を求めて選択する）
+                if (!cameraInfo.Maker.Equals(Properties.Settings.Default.cameraMakerJVC) && !cameraInfo.Maker.Equals(Properties.Settings.Default.cameraMakerPanasonic))
                 {
                     int cameraMakerIndex = m_main.dsAileConfig.getMakerViewIndex(int.Parse(cameraInfo.Maker));
                     cmbCameraMaker.SelectedIndex = cameraMakerIndex;

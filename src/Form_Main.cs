@@ -320,20 +320,23 @@ namespace NetworkMoniteringnitWellatia7
             foreach (object value in values)
             {
                 XmlSerializer serializer = new XmlSerializer(value.GetType());
-                foreach (XmlNode node in document.DocumentElement.ChildNodes.Cast<XmlNode>().ToList())
-                {
-                    if (serializer.CanDeserialize(new XmlNodeReader(node)))
-                    {
-                        document.DocumentElement.RemoveChild(node);
-                    }
-                }
                 XmlSerializerNamespaces namespaces = new XmlSerializerNamespaces();
                 namespaces.Add("", "");
                 StringWriter text = new StringWriter();
                 serializer.Serialize(text, value, namespaces);
                 XmlDocument part = new XmlDocument();
                 part.LoadXml(text.ToString());
-                document.DocumentElement.AppendChild(document.ImportNode(part.DocumentElement, true));
+                XmlNode newNode = document.ImportNode(part.DocumentElement, true);
+                XmlNode oldNode = document.DocumentElement.ChildNodes.Cast<XmlNode>()
+                    .FirstOrDefault(node => serializer.CanDeserialize(new XmlNodeReader(node)));
+                if (oldNode == null)
+                {
+                    document.DocumentElement.AppendChild(newNode);
+                }
+                else
+                {
+                    document.DocumentElement.ReplaceChild(newNode, oldNode);
+                }
             }
             document.Save(getAileConfigFileName("AileConfig.conf"));
         }

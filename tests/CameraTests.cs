@@ -57,7 +57,9 @@ namespace NetworkMoniteringnitWellatia7.Tests
             app.Do(() =>
             {
                 ComboBox box = Control<ComboBox>(app, combo);
-                box.SelectedIndex = box.Items.Cast<DictionaryEntry>().ToList().FindIndex(item => item.Key.ToString() == text);
+                // The default item carries the default sign after its name.
+                box.SelectedIndex = box.Items.Cast<DictionaryEntry>().ToList()
+                    .FindIndex(item => item.Key.ToString() == text || item.Key.ToString() == text + " " + Settings.Default.DefaultValueSign);
             });
         }
 
@@ -263,6 +265,80 @@ namespace NetworkMoniteringnitWellatia7.Tests
                 Assert.Equal("1ページ", app.Get(() => App.Field<Label>(List(app), "lblCurrentCameraListPage").Text));
                 app.Do(() => prev.PerformClick());
                 Assert.Equal("2ページ", app.Get(() => App.Field<Label>(List(app), "lblCurrentCameraListPage").Text));
+            }
+        }
+            private static void Register(App app, string maker, string model, string format, string name, string host)
+        {
+            ClickCell(app, "Entry", app.Get(() => List(app).listCameraInfo.Count));
+            Select(app, "cmbCameraMaker", maker);
+            Select(app, "cmbModelName", model);
+            if (format != null) Select(app, "cmbDeliveryFormat", format);
+            Type(app, "txtCameraName", name);
+            Type(app, "txtCameraUserName", "admin");
+            Type(app, "txtCameraPassword", "pass1234");
+            Type(app, "txtCameraHostAddress", host);
+            app.Run(() => Control<Button>(app, "btnConfirm").PerformClick(), App.Confirm(), App.File(Path.Combine(app.Folder, name + ".zip")), App.Complete());
+        }
+
+        private static CameraInfo Stored(App app, int index)
+        {
+            List<CameraInfo> cameras = new List<CameraInfo>();
+            app.Do(() => app.Main.readCameraConfig(ref cameras));
+            return cameras[index];
+        }
+
+        [Fact]
+        public void HttpH264BecomesOverHttpOnlyForTheListedMaker()
+        {
+            using (App app = Loaded())
+            {
+                Register(app, "Sony 第6世代", "SNC-G6A", "ストリーム1 H.264(HTTP)", "Sony", "192.168.0.105");
+                Assert.Equal(Settings.Default.H264OverHttpMode, Stored(app, 3).H264Mode);
+                Register(app, "Panasonic", "PN-1000", "ストリーム1 H.264(HTTP)", "Pana", "192.168.0.106");
+                Assert.Equal(Settings.Default.H264HttpMode, Stored(app, 4).H264Mode);
+            }
+        }
+
+        [Fact]
+        public void AModelListedUnderABranchIsStoredUnderItsMakerAndFoundAgainByItsBranch()
+        {
+            using (App app = Loaded())
+            {
+                Register(app, "Panasonic BB", "BB-ST100", null, "BB", "192.168.0.105");
+                Assert.Equal(Settings.Default.cameraMakerPanasonic, Stored(app, 3).Maker);
+                Register(app, "JVC (VN-T)", "VN-T100", null, "JVC", "192.168.0.106");
+
+                ClickCell(app, "Entry", 3);
+                Assert.Equal("Panasonic BB", app.Get(() => Control<ComboBox>(app, "cmbCameraMaker").Text));
+                Assert.Equal("BB-ST100", app.Get(() => Control<ComboBox>(app, "cmbModelName").Text));
+                app.Run(() => Control<Button>(app, "btnBack").PerformClick());
+                ClickCell(app, "Entry", 4);
+                Assert.Equal("JVC (VN-T)", app.Get(() => Control<ComboBox>(app, "cmbCameraMaker").Text));
+                Assert.Equal("VN-T100", app.Get(() => Control<ComboBox>(app, "cmbModelName").Text));
+            }
+        }
+
+        [Fact]
+        public void TheModelRowDecidesWhichControlsAreOffered()
+        {
+            using (App app = Loaded())
+            {
+                ClickCell(app, "Entry", 3);
+                Select(app, "cmbCameraMaker", "Panasonic");
+                Select(app, "cmbModelName", "GXE500");
+                Assert.True(app.Get(() => Control<ComboBox>(app, "cmbChannel").Visible && Control<ComboBox>(app, "cmbChannel").Enabled));
+                Assert.False(app.Get(() => Control<ComboBox>(app, "cmbRotation").Visible || Control<ComboBox>(app, "cmbOverlay").Visible));
+
+                Select(app, "cmbCameraMaker", "Neca6");
+                Select(app, "cmbModelName", "NECA6-U4");
+                Assert.Equal(new[] { "U1", "U2", "U3", "U4" }, app.Get(() => Control<ComboBox>(app, "cmbUnit").Items.Cast<DictionaryEntry>().Select(i => i.Key.ToString()).ToArray()));
+                Assert.Equal("1ch", app.Get(() => Control<ComboBox>(app, "cmbUnitChannel").Text));
+                Assert.False(app.Get(() => Control<TextBox>(app, "txtCameraUserName").Enabled || Control<ComboBox>(app, "cmbResolution").Visible));
+
+                Select(app, "cmbCameraMaker", "Mitsubishi");
+                Select(app, "cmbModelName", "ML3-100");
+                Assert.Equal(Settings.Default.mitsubishiPort, app.Get(() => Control<TextBox>(app, "txtCameraPortNumber").Text));
+                Assert.False(app.Get(() => Control<TextBox>(app, "txtCameraPortNumber").Enabled));
             }
         }
     }
