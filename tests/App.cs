@@ -188,6 +188,22 @@ namespace NetworkMoniteringnitWellatia7.Tests
             return label == null ? "" : label.Text;
         }
 
+        /// <summary>
+        /// Starts the program with the stand-in's sample settings file loaded, as the download form
+        /// leaves it: the saved file is remembered, then imported.
+        /// </summary>
+        public static App WithSample()
+        {
+            App app = new App();
+            string zip = app.SampleZip();
+            app.Do(() =>
+            {
+                app.Main.setSettingFilePath(zip);
+                app.Main.importSettingFile(zip);
+            });
+            return app;
+        }
+
         /// <summary>The sample settings file of the unit stand-in, zipped to a new file.</summary>
         public string SampleZip()
         {

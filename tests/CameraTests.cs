@@ -68,19 +68,6 @@ namespace NetworkMoniteringnitWellatia7.Tests
             app.Do(() => Control<TextBox>(app, textBox).Text = text);
         }
 
-        private static App Loaded()
-        {
-            App app = new App();
-            // As the download form does: the saved file is remembered, then imported.
-            string zip = app.SampleZip();
-            app.Do(() =>
-            {
-                app.Main.setSettingFilePath(zip);
-                app.Main.importSettingFile(zip);
-            });
-            return app;
-        }
-
         private static string Saved(App app)
         {
             return Path.Combine(app.Folder, "saved.zip");
@@ -89,7 +76,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
         [Fact]
         public void LoadingASettingsFileListsItsCameras()
         {
-            using (App app = Loaded())
+            using (App app = App.WithSample())
             {
                 Assert.True(app.Get(() => App.Field<Button>(app.Main, "btnCameraSetting").Enabled));
                 Assert.Equal("カメラ設定", Progress(app));
@@ -106,7 +93,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
         [Fact]
         public void RegisteringACameraWritesItToTheSettingsFile()
         {
-            using (App app = Loaded())
+            using (App app = App.WithSample())
             {
                 ClickCell(app, "Entry", 3);
                 Assert.Equal("カメラ設定＞詳細設定＞カメラ番号4", Progress(app));
@@ -137,7 +124,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
             [Fact]
         public void AFailedCheckShowsItsMessageAndSavesNothing()
         {
-            using (App app = Loaded())
+            using (App app = App.WithSample())
             {
                 ClickCell(app, "Entry", 3);
                 Select(app, "cmbCameraMaker", "Panasonic");
@@ -153,7 +140,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
         [Fact]
         public void EditingACameraShowsItsValuesAndSavesTheChange()
         {
-            using (App app = Loaded())
+            using (App app = App.WithSample())
             {
                 ClickCell(app, "Entry", 0);
                 Assert.Equal("正面玄関", app.Get(() => Control<TextBox>(app, "txtCameraName").Text));
@@ -181,7 +168,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
         [Fact]
         public void CopyingTakesAnotherCamerasMakerModelAndStreamButKeepsTheOwnMac()
         {
-            using (App app = Loaded())
+            using (App app = App.WithSample())
             {
                 ClickCell(app, "Entry", 3);
                 string mac = app.Get(() => Control<Label>(app, "lblCameraMac").Text);
@@ -197,7 +184,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
         [Fact]
         public void BackAsksOnlyAfterAnEditAndDropsANewSlotThatWasNeverSaved()
         {
-            using (App app = Loaded())
+            using (App app = App.WithSample())
             {
                 ClickCell(app, "Entry", 0);
                 app.Run(() => Control<Button>(app, "btnBack").PerformClick());
@@ -217,7 +204,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
         [Fact]
         public void DeletingACameraRenumbersTheRestAndClearsItsViewerPanels()
         {
-            using (App app = Loaded())
+            using (App app = App.WithSample())
             {
                 ClickCell(app, "Delete", 0, App.Confirm(), App.File(Saved(app)),
                     App.Complete(message => Assert.Equal(app.Main.dsAileConfig.getMessage("AS003I003"), message)));
@@ -238,7 +225,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
         [Fact]
         public void MoreThanEightRowsInUsePageThroughTheList()
         {
-            using (App app = Loaded())
+            using (App app = App.WithSample())
             {
                 app.Do(() =>
                 {
@@ -290,7 +277,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
         [Fact]
         public void HttpH264BecomesOverHttpOnlyForTheListedMaker()
         {
-            using (App app = Loaded())
+            using (App app = App.WithSample())
             {
                 Register(app, "Sony 第6世代", "SNC-G6A", "ストリーム1 H.264(HTTP)", "Sony", "192.168.0.105");
                 Assert.Equal(Settings.Default.H264OverHttpMode, Stored(app, 3).H264Mode);
@@ -302,7 +289,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
         [Fact]
         public void AModelListedUnderABranchIsStoredUnderItsMakerAndFoundAgainByItsBranch()
         {
-            using (App app = Loaded())
+            using (App app = App.WithSample())
             {
                 Register(app, "Panasonic BB", "BB-ST100", null, "BB", "192.168.0.105");
                 Assert.Equal(Settings.Default.cameraMakerPanasonic, Stored(app, 3).Maker);
@@ -321,7 +308,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
         [Fact]
         public void TheModelRowDecidesWhichControlsAreOffered()
         {
-            using (App app = Loaded())
+            using (App app = App.WithSample())
             {
                 ClickCell(app, "Entry", 3);
                 Select(app, "cmbCameraMaker", "Panasonic");

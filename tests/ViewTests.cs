@@ -42,13 +42,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
 
         private static App Opened()
         {
-            App app = new App();
-            string zip = app.SampleZip();
-            app.Do(() =>
-            {
-                app.Main.setSettingFilePath(zip);
-                app.Main.importSettingFile(zip);
-            });
+            App app = App.WithSample();
             app.Run(() => App.Call(app.Main, "btnViewSetting_Click", null, null));
             return app;
         }
