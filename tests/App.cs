@@ -28,20 +28,25 @@ namespace NetworkMoniteringnitWellatia7.Tests
     /// </summary>
     public sealed class App : IDisposable
     {
+        /// <summary>The folder of the test assembly, with the program's data and the stand-in's sample.</summary>
+        public static readonly string TestDirectory = Path.GetDirectoryName(typeof(App).Assembly.Location);
+
         public Form_Main Main;
         public string StartupMessage;
         public readonly string Folder;
         private readonly Thread ui;
         private readonly ConcurrentQueue<Answer> answers = new ConcurrentQueue<Answer>();
+        private System.Windows.Forms.Timer timer;
 
         public App(Action<string> prepare = null)
         {
             Folder = Path.Combine(Path.GetTempPath(), "nmu-test-" + Guid.NewGuid().ToString("N"));
-            copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AppData"), Path.Combine(Folder, "AppData"));
+            copy(Path.Combine(App.TestDirectory, "AppData"), Path.Combine(Folder, "AppData"));
             if (prepare != null) prepare(Folder);
             Environment.CurrentDirectory = Folder;
             ui = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
             ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
             ui.Start();
             Form first = WaitFor(f => f is Form_Main || f.GetType().Name == "MessageBoxForm");
             Main = first as Form_Main;
@@ -53,7 +58,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
             }
             Do(() =>
             {
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+                timer = new System.Windows.Forms.Timer();
                 timer.Interval = 100;
                 timer.Tick += answerDialogs;
                 timer.Start();
@@ -209,7 +214,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
         {
             string zip = Path.Combine(Folder, "sample.zip");
             if (System.IO.File.Exists(zip)) System.IO.File.Delete(zip);
-            ZipFile.CreateFromDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample"), zip);
+            ZipFile.CreateFromDirectory(Path.Combine(App.TestDirectory, "sample"), zip);
             return zip;
         }
 
@@ -232,6 +237,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
 
         public void Dispose()
         {
+            if (timer != null && ui.IsAlive) Do(timer.Dispose);
             // Closes what is left open, topmost first, until the program has ended.
             for (int i = 0; i < 100 && ui.IsAlive; i++)
             {

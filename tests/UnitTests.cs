@@ -30,7 +30,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
         private static UnitStandIn.UnitStandIn StartUnit(int port, string version = "7.0.0")
         {
             UnitStandIn.UnitStandIn unit = new UnitStandIn.UnitStandIn(port, User, Password, version,
-                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample"));
+                Path.Combine(App.TestDirectory, "sample"));
             unit.Start();
             return unit;
         }
@@ -124,7 +124,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
             {
                 // The current settings file, with one camera renamed.
                 string work = Path.Combine(app.Folder, "edited");
-                string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample");
+                string sample = Path.Combine(App.TestDirectory, "sample");
                 foreach (string file in Directory.GetFiles(sample, "*", SearchOption.AllDirectories))
                 {
                     string target = Path.Combine(work, file.Substring(sample.Length + 1));
