@@ -408,8 +408,8 @@ namespace NetworkMoniteringnitWellatia7
         {
             string appData = Properties.Settings.Default.AppDataDirectory;
             List<string> files = new List<string>() {
-                Path.Combine(appData, Properties.Settings.Default.MessageFile),
-                Path.Combine(appData, Properties.Settings.Default.MessageTitleFile)
+                getAppDataDirectory(Properties.Settings.Default.MessageFile),
+                getAppDataDirectory(Properties.Settings.Default.MessageTitleFile)
             };
             files.AddRange(Directory.GetFiles(appData + Properties.Settings.Default.ViewerConfigDirecotry, "*.xml"));
             files.AddRange(Directory.GetFiles(appData + Properties.Settings.Default.CameraConfigDirecotry, "*.xml"));
