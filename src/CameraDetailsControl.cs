@@ -134,10 +134,10 @@ namespace NetworkMoniteringnitWellatia7
             //新規にカメラの設定を追加し編集中に放棄した場合の復旧処理
             if (result)
             {
-                // A new slot is appended to the list with its ID equal to the list count.
-                // Discarding the edit removes that last entry, so the list does not keep an empty
-                // camera. An existing slot whose ID is not the count is never removed.
-                if (cameraConfigList[index].ID.Equals(cameraConfigList.Count.ToString()))
+                // A new slot is appended to the list with its ID equal to the list count, and its
+                // button reads "登録". Discarding the edit removes that last entry, so the list does
+                // not keep an empty camera. An existing slot, the last one too, is never removed.
+                if (cameraConfigList[index].ID.Equals(cameraConfigList.Count.ToString()) && btnConfirm.Text.Equals("登録"))
                 {
                     cameraConfigList.RemoveAt(index);
                 }

@@ -388,6 +388,7 @@ namespace NetworkMoniteringnitWellatia7
                 HttpWebResponse errorResponse = ex.Response as HttpWebResponse;
                 statusCode = errorResponse == null ? 0 : errorResponse.StatusCode;
                 messageId = errorResponse == null ? "AS006E004" : "AS006E003";
+                if (errorResponse != null) errorResponse.Close();
             }
             catch (Exception)
             {

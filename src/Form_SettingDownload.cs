@@ -335,7 +335,11 @@ namespace NetworkMoniteringnitWellatia7 {
                             //　HTTP接続エラーが発生
                             errFlag = false;
                             error = "AS001ERR009";
-                            messageId = "AS006E004";
+                            // The request helper has set its own message, such as AS006E003 with
+                            // the HTTP status; any other failure here is a connection error.
+                            if (messageId.Equals("")) {
+                                messageId = "AS006E004";
+                            }
                         }
                         finally {
                             // ローカルでアクセスしたフォルダを削除
@@ -531,6 +535,7 @@ namespace NetworkMoniteringnitWellatia7 {
                         // HTTPステータスコードエラー
                         statusCode = errResponse.StatusCode;
                         messageId = "AS006E003";
+                        errResponse.Close();
                     }
                     else {
                         // タイムアウト・IPアドレスが異なる

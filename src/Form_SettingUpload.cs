@@ -270,6 +270,7 @@ namespace NetworkMoniteringnitWellatia7 {
                             sr = new StreamReader( wrs, uTF8Encoding );
 
                             message_data = sr.ReadToEnd();
+                            sr.Close();
                             var result_json = DynamicJson.Parse( message_data );
                             status_code = (int)result_json.status;
                             status_message = result_json.message;
@@ -297,7 +298,7 @@ namespace NetworkMoniteringnitWellatia7 {
                                 request.PreAuthenticate = true;
                                 request.Credentials = credential;
                                 request.Method = "POST";
-                                request.ContentType = "mapplication/x-www-form-urlencoded;";
+                                request.ContentType = "application/x-www-form-urlencoded";
 
                                 request.ContentLength = send_operate_data.Length;
 
@@ -378,7 +379,7 @@ namespace NetworkMoniteringnitWellatia7 {
                         up_fs.Close();
                     }
                     //リクエスト・レスポンスストリームを閉じる
-                    if( wrs != null ) {
+                    if( stm != null ) {
                         stm.Close();
                     }
                     if( wrs != null ) {
@@ -646,6 +647,7 @@ namespace NetworkMoniteringnitWellatia7 {
                         //Web通信エラー
                         statusCode = errorResponse.StatusCode;
                         messageId = "AS007E008";
+                        errorResponse.Close();
                     } else {
                         //通信そのものが成立しないエラー
                         statusCode = 0;
@@ -724,6 +726,7 @@ namespace NetworkMoniteringnitWellatia7 {
                         //Web通信エラー
                         statusCode = errorResponse.StatusCode;
                         messageId = "AS007E008";
+                        errorResponse.Close();
                     } else {
                         //通信そのものが成立しないエラー
                         statusCode = 0;

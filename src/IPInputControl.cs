@@ -130,10 +130,11 @@ namespace NetworkMoniteringnitWellatia7
 			TextBox tc = (TextBox)sender;
 
 			// 疑似Tab処理
-			if((e.KeyChar == '.') || (tc.Text.Length == 2))
+			if((e.KeyChar == '.') || (tc.Text.Length == 2 && tc.SelectionLength == 0))
 			{
-				// A '.' key, or any key while the box already holds two characters, moves focus to
-				// the next box. Backspace never does.
+				// A '.' key, or any key while the box holds two characters and none is selected,
+				// moves focus to the next box. A key typed over a selection stays in this box.
+				// Backspace never moves focus.
 				if(e.KeyChar != (char)Keys.Back)
 				{
 					// Wrap is false, so in the last box focus stays put. The boxes' TabIndex

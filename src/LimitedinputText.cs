@@ -13,8 +13,8 @@ namespace NetworkMoniteringnitWellatia7
     {
 
         /// <summary>
-        /// Handles Ctrl+C, Ctrl+X and Ctrl+V by hand so a paste can be cut to maxSize; this method
-        /// never sets e.Handled or SuppressKeyPress.
+        /// Handles Ctrl+C, Ctrl+X and Ctrl+V by hand so a paste can be cut to maxSize; a paste done
+        /// here suppresses the key, so the box does not paste the text a second time.
         /// </summary>
         public static void KeyDown_LimitedInputText(TextBox sender, KeyEventArgs e, int maxSize)
         {
@@ -63,6 +63,7 @@ namespace NetworkMoniteringnitWellatia7
                             // Setting Text moves the caret to the start, so it is placed again
                             // after the pasted text.
                             sender.Select(cur, 0);
+                            e.SuppressKeyPress = true;
 
                         }
                     }
@@ -149,6 +150,9 @@ namespace NetworkMoniteringnitWellatia7
         public static string SymbolRegexEscap(string symbol, string escapeSymbols)
         {
             string txt = symbol;
+            // A listed backslash is escaped first, so the backslashes put before the other
+            // characters are not doubled afterwards.
+            escapeSymbols = new string(escapeSymbols.OrderBy(c => c != '\\').ToArray());
             for (int i = 0 ; i < escapeSymbols.Length; i++)
             {
                 
@@ -157,10 +161,6 @@ namespace NetworkMoniteringnitWellatia7
 
                 txt = txt.Replace(org, esk);
             }
-            // Turns any doubled backslash back into a single one. Example: if escapeSymbols holds
-            // "\" as well as another listed character, that character first gets "\" put before
-            // it, and escaping "\" afterwards doubles it.
-            txt = txt.Replace("\\\\", "\\");
             return txt;
         }
 

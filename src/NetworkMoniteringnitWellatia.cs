@@ -220,6 +220,7 @@ namespace NetworkMoniteringnitWellatia7
         
         int                 registoredCamera = 0;
         int                 selectRow = -1;
+        Font                boldFont = null;
 
         public 
         List<CameraInfo>    listCameraInfo = null;       // 登録カメラリスト  
@@ -344,6 +345,7 @@ namespace NetworkMoniteringnitWellatia7
                         // empty.
                         DeleteDataGridViewRow(dgv, e);
                     }
+                    frmConf.Dispose();
                 }
             }
         }
@@ -366,7 +368,9 @@ namespace NetworkMoniteringnitWellatia7
                 if(listCameraInfo[i].ModelName != null && listCameraInfo[i].ModelName.CompareTo("") != 0)
                 {
                     dgv[0, i].Value = i+1;
-                    dgv[0, i].Style.Font = new Font(dgv.Font, dgv.Font.Style | FontStyle.Bold);
+                    // One bold font serves every refresh, so no font is left behind per row.
+                    if (boldFont == null) boldFont = new Font(dgv.Font, dgv.Font.Style | FontStyle.Bold);
+                    dgv[0, i].Style.Font = boldFont;
                     dgv[0, i].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                     dgv[1, i].Value = listCameraInfo[i].Name;
 
@@ -457,7 +461,8 @@ namespace NetworkMoniteringnitWellatia7
                 }
                 
                 // The in-memory list is already changed at this point. Writing, zipping and
-                // reloading happen only when the save dialog returns OK.
+                // reloading happen only when the save dialog returns OK; otherwise the list and the
+                // MAC register are read back from the config, as the grid still shows them.
                 DialogResult dlg = m_main.saveAs();
 
                 if (dlg == DialogResult.OK)
@@ -475,6 +480,11 @@ namespace NetworkMoniteringnitWellatia7
                     Form_Complete frmComp = new Form_Complete(Properties.Resources.CAMERASETTING, completeMsg);
                     frmComp.ShowDialog();
                     frmComp.Dispose();
+                }
+                else
+                {
+                    UpdateCameraListFromConfig();
+                    UpdateGridViewCameraDataFromList();
                 }
             }
         }
@@ -681,8 +691,9 @@ namespace NetworkMoniteringnitWellatia7
             else
             {
                 // The +1 counts the single "登録" row after the registered cameras, so it always
-                // gets a page. With 8 cameras and 8 rows per page: ceil(9 / 8) = 2 pages.
-                currentPageMax = (int)Math.Ceiling((double)(registoredCamera + 1) / (double)Properties.Settings.Default.MaxCameraViewPerPage);
+                // gets a page. With 8 cameras and 8 rows per page: ceil(9 / 8) = 2 pages. With
+                // every slot registered there is no such row, so no page is added for it.
+                currentPageMax = (int)Math.Ceiling((double)Math.Min(registoredCamera + 1, getMaxCameraNumber()) / (double)Properties.Settings.Default.MaxCameraViewPerPage);
             }
         }
 
@@ -940,6 +951,7 @@ namespace NetworkMoniteringnitWellatia7
                 {   
                     retChangePanel = false;
                 }
+                frmConfCancel.Dispose();
 
             }
 

@@ -61,8 +61,8 @@ namespace NetworkMoniteringnitWellatia7
       //数値チェック
       if (retval)
       {
-        // The digits-only check runs before Convert.ToInt32, so text such as "-1" or "8a" is
-        // rejected here instead of reaching the conversion.
+        // The digits-only check runs before the conversion, so text such as "-1" or "8a" is
+        // rejected here; a run of digits beyond int fails the conversion below.
         Regex rg = new Regex("^\\d+$");
         if (!rg.IsMatch(port))
         {
@@ -74,8 +74,8 @@ namespace NetworkMoniteringnitWellatia7
       //レンジチェック
       if (retval)
       {
-        int value = Convert.ToInt32(port);
-        if (value < 1 || 65535 < value)
+        int value;
+        if (!int.TryParse(port, out value) || value < 1 || 65535 < value)
         {
           messageId = "AS003E006";
           retval = false;
@@ -116,9 +116,9 @@ namespace NetworkMoniteringnitWellatia7
       //Class D チェック
       if (retval)
       {
-        int val3 = int.Parse(ipFormatString.Split('.')[0]);
-
-        if (val3 < 224 || 239 < val3)
+        int val3;
+        // An address in another form, such as IPv6, has no leading decimal part and fails here.
+        if (!int.TryParse(ipFormatString.Split('.')[0], out val3) || val3 < 224 || 239 < val3)
         {
           messageId = "AS003E006";
           retval = false;
@@ -154,9 +154,9 @@ namespace NetworkMoniteringnitWellatia7
       //レンジチェック
       if (retval)
       {
-        int value = Convert.ToInt32(port);
+        int value;
         // Unlike the camera port, the multicast port accepts 0.
-        if (value < 0 || 65535 < value)
+        if (!int.TryParse(port, out value) || value < 0 || 65535 < value)
         {
           messageId = "AS003E006";
           retval = false;
@@ -662,8 +662,8 @@ namespace NetworkMoniteringnitWellatia7
       //レンジチェック
       if (retval)
       {
-        int value = Convert.ToInt32(port);
-        if (value < 1 || 65535 < value)
+        int value;
+        if (!int.TryParse(port, out value) || value < 1 || 65535 < value)
         {
           messageId = "AS002E001";
           retval = false;

@@ -156,7 +156,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
             };
         }
 
-        /// <summary>A save or open file dialog, answered with the given path.</summary>
+        /// <summary>A save or open file dialog, answered with the given path, or cancelled without one.</summary>
         public static Answer File(string path)
         {
             return new Answer
@@ -165,6 +165,11 @@ namespace NetworkMoniteringnitWellatia7.Tests
                 Act = f =>
                 {
                     FileDialog dialog = (FileDialog)Field<object>(f, "owner");
+                    if (path == null)
+                    {
+                        Field<Button>(dialog, "cancelButton").PerformClick();
+                        return;
+                    }
                     Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
                     Field<Button>(dialog, "openSaveButton").PerformClick();
                 }

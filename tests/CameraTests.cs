@@ -132,6 +132,13 @@ namespace NetworkMoniteringnitWellatia7.Tests
                 Type(app, "txtCameraHostAddress", "192.168.0.104");
                 app.Run(() => Control<Button>(app, "btnConfirm").PerformClick(),
                     App.Confirm(), App.Error(message => Assert.Equal(app.Main.dsAileConfig.getMessage("AS003E003"), message)));
+                // A port beyond the range of a number is reported like any other port out of range.
+                Type(app, "txtCameraName", "裏口");
+                Type(app, "txtCameraUserName", "admin");
+                Type(app, "txtCameraPassword", "pass1234");
+                Type(app, "txtCameraPortNumber", "99999999999");
+                app.Run(() => Control<Button>(app, "btnConfirm").PerformClick(),
+                    App.Confirm(), App.Error(message => Assert.Equal(app.Main.dsAileConfig.getMessage("AS002E001"), message)));
                 Assert.False(File.Exists(Saved(app)));
                 Assert.Equal("カメラ設定＞詳細設定＞カメラ番号4", Progress(app));
             }
@@ -186,9 +193,12 @@ namespace NetworkMoniteringnitWellatia7.Tests
         {
             using (App app = App.WithSample())
             {
-                ClickCell(app, "Entry", 0);
+                // Back on the last registered camera keeps it in the list the screens share.
+                List<CameraInfo> shared = app.Get(() => List(app).listCameraInfo);
+                ClickCell(app, "Entry", 2);
                 app.Run(() => Control<Button>(app, "btnBack").PerformClick());
                 Assert.Equal("カメラ設定", Progress(app));
+                Assert.Equal(3, app.Get(() => shared.Count));
 
                 ClickCell(app, "Entry", 3);
                 Type(app, "txtCameraName", "裏口");
@@ -206,6 +216,12 @@ namespace NetworkMoniteringnitWellatia7.Tests
         {
             using (App app = App.WithSample())
             {
+                // Cancelling the save keeps the camera, and its row still opens it.
+                ClickCell(app, "Delete", 0, App.Confirm(), App.File(null));
+                ClickCell(app, "Entry", 0);
+                Assert.Equal("正面玄関", app.Get(() => Control<TextBox>(app, "txtCameraName").Text));
+                app.Run(() => Control<Button>(app, "btnBack").PerformClick());
+
                 ClickCell(app, "Delete", 0, App.Confirm(), App.File(Saved(app)),
                     App.Complete(message => Assert.Equal(app.Main.dsAileConfig.getMessage("AS003I003"), message)));
 

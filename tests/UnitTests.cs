@@ -95,6 +95,35 @@ namespace NetworkMoniteringnitWellatia7.Tests
         }
 
         [Fact]
+        public void AnOctetTypedOverATwoDigitOneStaysInItsBox()
+        {
+            using (App app = new App())
+            {
+                string typed = null;
+                Download(app, new Answer
+                {
+                    Matches = f => f is Form_SettingDownload,
+                    Act = f =>
+                    {
+                        IPInputControl address = App.Field<IPInputControl>(f, "wellatiaIpInputControl");
+                        address.SetIPAdressFromString("12.0.0.1");
+                        TextBox first = App.Field<TextBox>(address, "IPTxtBox0");
+                        first.Focus();
+                        first.SelectAll();
+                        // Each key reaches the box that has the focus, as a typed character does.
+                        foreach (char key in "127")
+                        {
+                            App.Call(address.ActiveControl, "WndProc", Message.Create(address.ActiveControl.Handle, 0x0102, (IntPtr)key, IntPtr.Zero));
+                        }
+                        typed = address.GetAddressValue();
+                        f.Close();
+                    }
+                });
+                Assert.Equal("127.0.0.1", typed);
+            }
+        }
+
+        [Fact]
         public void DownloadErrorsShowTheirMessages()
         {
             int port = FreePort();
