@@ -57,7 +57,7 @@ namespace NetworkMoniteringnitWellatia7
             this.cmbResolution = new System.Windows.Forms.ComboBox();
             this.cmbDeliveryFormat = new System.Windows.Forms.ComboBox();
             this.lblFrameRate = new System.Windows.Forms.Label();
-            this.lblDeiveryFormat = new System.Windows.Forms.Label();
+            this.lblDeliveryFormat = new System.Windows.Forms.Label();
             this.lblResolution = new System.Windows.Forms.Label();
             this.lblCameraStreamingSettings = new System.Windows.Forms.Label();
             this.pnlCameraNetworkSettings = new System.Windows.Forms.Panel();
@@ -80,7 +80,7 @@ namespace NetworkMoniteringnitWellatia7
             this.lblCameraName = new System.Windows.Forms.Label();
             this.lblCopyCameraPrefix = new System.Windows.Forms.Label();
             this.cmbCopyCameraCandidate = new System.Windows.Forms.ComboBox();
-            this.lblCopyCameraPosfix = new System.Windows.Forms.Label();
+            this.lblCopyCameraPostfix = new System.Windows.Forms.Label();
             this.btnCopyCameraSetting = new System.Windows.Forms.Button();
             this.pnlCameraMakerSettings.SuspendLayout();
             this.pnlCameraStreamingSettings.SuspendLayout();
@@ -192,7 +192,7 @@ namespace NetworkMoniteringnitWellatia7
             this.pnlCameraStreamingSettings.Controls.Add(this.cmbResolution);
             this.pnlCameraStreamingSettings.Controls.Add(this.cmbDeliveryFormat);
             this.pnlCameraStreamingSettings.Controls.Add(this.lblFrameRate);
-            this.pnlCameraStreamingSettings.Controls.Add(this.lblDeiveryFormat);
+            this.pnlCameraStreamingSettings.Controls.Add(this.lblDeliveryFormat);
             this.pnlCameraStreamingSettings.Controls.Add(this.lblResolution);
             this.pnlCameraStreamingSettings.Controls.Add(this.lblCameraStreamingSettings);
             this.pnlCameraStreamingSettings.Location = new System.Drawing.Point(55, 319);
@@ -385,15 +385,15 @@ namespace NetworkMoniteringnitWellatia7
             this.lblFrameRate.TabIndex = 99;
             this.lblFrameRate.Text = "フレームレート";
             // 
-            // lblDeiveryFormat
+            // lblDeliveryFormat
             // 
-            this.lblDeiveryFormat.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
-            this.lblDeiveryFormat.Font = new System.Drawing.Font("メイリオ", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.lblDeiveryFormat.Location = new System.Drawing.Point(3, 25);
-            this.lblDeiveryFormat.Name = "lblDeiveryFormat";
-            this.lblDeiveryFormat.Size = new System.Drawing.Size(155, 20);
-            this.lblDeiveryFormat.TabIndex = 99;
-            this.lblDeiveryFormat.Text = "配信フォーマット";
+            this.lblDeliveryFormat.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
+            this.lblDeliveryFormat.Font = new System.Drawing.Font("メイリオ", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.lblDeliveryFormat.Location = new System.Drawing.Point(3, 25);
+            this.lblDeliveryFormat.Name = "lblDeliveryFormat";
+            this.lblDeliveryFormat.Size = new System.Drawing.Size(155, 20);
+            this.lblDeliveryFormat.TabIndex = 99;
+            this.lblDeliveryFormat.Text = "配信フォーマット";
             // 
             // lblResolution
             // 
@@ -646,15 +646,15 @@ namespace NetworkMoniteringnitWellatia7
             this.cmbCopyCameraCandidate.Size = new System.Drawing.Size(76, 28);
             this.cmbCopyCameraCandidate.TabIndex = 21;
             // 
-            // lblCopyCameraPosfix
+            // lblCopyCameraPostfix
             // 
-            this.lblCopyCameraPosfix.AutoSize = true;
-            this.lblCopyCameraPosfix.Font = new System.Drawing.Font("メイリオ", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.lblCopyCameraPosfix.Location = new System.Drawing.Point(190, 441);
-            this.lblCopyCameraPosfix.Name = "lblCopyCameraPosfix";
-            this.lblCopyCameraPosfix.Size = new System.Drawing.Size(100, 20);
-            this.lblCopyCameraPosfix.TabIndex = 99;
-            this.lblCopyCameraPosfix.Text = "の設定をコピー";
+            this.lblCopyCameraPostfix.AutoSize = true;
+            this.lblCopyCameraPostfix.Font = new System.Drawing.Font("メイリオ", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.lblCopyCameraPostfix.Location = new System.Drawing.Point(190, 441);
+            this.lblCopyCameraPostfix.Name = "lblCopyCameraPostfix";
+            this.lblCopyCameraPostfix.Size = new System.Drawing.Size(100, 20);
+            this.lblCopyCameraPostfix.TabIndex = 99;
+            this.lblCopyCameraPostfix.Text = "の設定をコピー";
             // 
             // btnCopyCameraSetting
             // 
@@ -674,7 +674,7 @@ namespace NetworkMoniteringnitWellatia7
             this.BackColor = System.Drawing.Color.Transparent;
             this.Controls.Add(this.btnCopyCameraSetting);
             this.Controls.Add(this.cmbCopyCameraCandidate);
-            this.Controls.Add(this.lblCopyCameraPosfix);
+            this.Controls.Add(this.lblCopyCameraPostfix);
             this.Controls.Add(this.lblCopyCameraPrefix);
             this.Controls.Add(this.pnlCameraMakerSettings);
             this.Controls.Add(this.btnConfirm);
@@ -721,7 +721,7 @@ namespace NetworkMoniteringnitWellatia7
         private ComboBox cmbResolution;
         private ComboBox cmbDeliveryFormat;
         private Label lblFrameRate;
-        private Label lblDeiveryFormat;
+        private Label lblDeliveryFormat;
         private Label lblResolution;
         private Label lblCameraStreamingSettings;
         private Button btnBack;
@@ -743,7 +743,7 @@ namespace NetworkMoniteringnitWellatia7
         private ComboBox cmbCameraMaker;
         private Label lblCopyCameraPrefix;
         private ComboBox cmbCopyCameraCandidate;
-        private Label lblCopyCameraPosfix;
+        private Label lblCopyCameraPostfix;
         private Button btnCopyCameraSetting;
         private ComboBox cmbRotation;
     }

@@ -585,7 +585,7 @@ namespace NetworkMoniteringnitWellatia7
                 {
                     if ("" != in_CameraInfo.MCAddress)
                     {
-                        MCIPInputControl.SetIPAdressFromString(in_CameraInfo.MCAddress);
+                        MCIPInputControl.SetIPAddressFromString(in_CameraInfo.MCAddress);
                     }
 
                     if ("" != in_CameraInfo.MCDataPort)
@@ -628,8 +628,8 @@ namespace NetworkMoniteringnitWellatia7
 
                         m_main.saveAsZip();
 
-                        string maessage = m_main.dsAileConfig.getMessage("AS003I001");
-                        Form_Complete complete = new Form_Complete(Properties.Resources.CAMERASETTING, maessage);
+                        string completeMessage = m_main.dsAileConfig.getMessage("AS003I001");
+                        Form_Complete complete = new Form_Complete(Properties.Resources.CAMERASETTING, completeMessage);
                         complete.ShowDialog();
                         complete.Dispose();
 
@@ -1053,7 +1053,7 @@ namespace NetworkMoniteringnitWellatia7
         }
 
         // 設定がない場合はConfigClass.xmlから設定を反映する
-        public bool UpadateCameraSettingView(ref List<CameraInfo> cameraInfoList, int index)
+        public bool UpdateCameraSettingView(ref List<CameraInfo> cameraInfoList, int index)
         {
             bool result = true;
 
@@ -1095,7 +1095,7 @@ namespace NetworkMoniteringnitWellatia7
             if (cameraConfigList[index].ID.Equals(""))
             {
                 //Mac　アドレスの自動生成
-                lblCameraMac.Text = macAddressGenerator.GenarateMacAdress();
+                lblCameraMac.Text = macAddressGenerator.GenerateMacAddress();
                 result = setControlDataFromConfig(cameraConfigList[index], false);
                 if (result)
                 {
@@ -1434,7 +1434,7 @@ namespace NetworkMoniteringnitWellatia7
             {
                 if (!cameraInfo.MCAddress.Equals(""))
                 {
-                    MCIPInputControl.SetIPAdressFromString(cameraInfo.MCAddress);
+                    MCIPInputControl.SetIPAddressFromString(cameraInfo.MCAddress);
                 }
                 if (!cameraInfo.MCDataPort.Equals(""))
                 {
@@ -1970,8 +1970,8 @@ namespace NetworkMoniteringnitWellatia7
                     {
                         string paramWord = dataRow[j]["Name"].ToString();
                         string paramValue = dataRow[j]["Value"].ToString();
-                        string telligentFIndex = dataRow[j]["FIndex"].ToString();
-                        if (rowLineFIndex.Equals(int.Parse(telligentFIndex)))
+                        string dataRowFIndex = dataRow[j]["FIndex"].ToString();
+                        if (rowLineFIndex.Equals(int.Parse(dataRowFIndex)))
                         {
                             // The Default column may be numeric (int or long) or text, so it is
                             // compared in the matching way. Any other column type never marks a
@@ -2115,7 +2115,7 @@ namespace NetworkMoniteringnitWellatia7
         /// <param name="isSave"></param>
         private void setConfigOutDataForView(int cameraId, ref List<CameraInfo> cameraConfig, bool isSave)
         {
-            CameraInfo camerInfo = new CameraInfo();
+            CameraInfo cameraInfo = new CameraInfo();
             DictionaryEntry maker = new DictionaryEntry("", "");
             DictionaryEntry modelName = new DictionaryEntry("", "");
             DictionaryEntry deliveryFormat = new DictionaryEntry("", "");
@@ -2199,75 +2199,75 @@ namespace NetworkMoniteringnitWellatia7
                     if (addr.AddressFamily == AddressFamily.InterNetwork)
                     {
                         // IPv4
-                        camerInfo.IPtype = "0";
+                        cameraInfo.IPtype = "0";
                     }
                     else
                     {
                         // IPv6
-                        camerInfo.IPtype = "1";
+                        cameraInfo.IPtype = "1";
                     }
                 }
                 catch { addr = IPAddress.Parse("0.0.0.0"); }
             }
             else
             {
-                camerInfo.IPtype = "0";
+                cameraInfo.IPtype = "0";
             }
 
 
-            camerInfo.Host = txtCameraHostAddress.Text;
-            camerInfo.ID = ID.ToString();
-            camerInfo.Name = txtCameraName.Text;
+            cameraInfo.Host = txtCameraHostAddress.Text;
+            cameraInfo.ID = ID.ToString();
+            cameraInfo.Name = txtCameraName.Text;
             // DictionaryEntryのKeyが表示名、Valueが値
-            camerInfo.Maker = maker.Value.ToString();
+            cameraInfo.Maker = maker.Value.ToString();
             // Under the cameraMakerPanasonicBB maker value, only model values starting with
             // "BB-HC" or "KK-HC" keep that maker. All other models are stored under
             // cameraMakerPanasonic.
-            if (camerInfo.Maker.Equals(Properties.Settings.Default.cameraMakerPanasonicBB))
+            if (cameraInfo.Maker.Equals(Properties.Settings.Default.cameraMakerPanasonicBB))
             {
                 if (!modelName.Value.ToString().StartsWith("BB-HC") && !modelName.Value.ToString().StartsWith("KK-HC"))
                 {
-                    camerInfo.Maker = Properties.Settings.Default.cameraMakerPanasonic;
+                    cameraInfo.Maker = Properties.Settings.Default.cameraMakerPanasonic;
                 }
             }
             // A slot without a shown MAC address gets a newly generated one each time this runs.
             if (lblCameraMac.Text.Equals(""))
             {
-                camerInfo.Mac = macAddressGenerator.GenarateMacAdress();
+                cameraInfo.Mac = macAddressGenerator.GenerateMacAddress();
             }
             else
             {
-                camerInfo.Mac = lblCameraMac.Text;
+                cameraInfo.Mac = lblCameraMac.Text;
             }
-            camerInfo.Port = UtilString.TrimHeadZeroString(txtCameraPortNumber.Text);
-            camerInfo.Subnet = networkConfig.subnetMask;
+            cameraInfo.Port = UtilString.TrimHeadZeroString(txtCameraPortNumber.Text);
+            cameraInfo.Subnet = networkConfig.subnetMask;
             // A subnet or gateway already stored on the entry takes precedence over the unit's
             // network config. The network config applies only when the entry has none.
             if (!cameraConfig[cameraId].Subnet.Equals(""))
             {
-                camerInfo.Subnet = cameraConfig[cameraId].Subnet;
+                cameraInfo.Subnet = cameraConfig[cameraId].Subnet;
             }
-            camerInfo.Gateway = networkConfig.gateway;
+            cameraInfo.Gateway = networkConfig.gateway;
             if (!cameraConfig[cameraId].Gateway.Equals(""))
             {
-                camerInfo.Gateway = cameraConfig[cameraId].Gateway;
+                cameraInfo.Gateway = cameraConfig[cameraId].Gateway;
             }
-            camerInfo.DNS1 = "";
-            camerInfo.DNS2 = "";
-            camerInfo.AdminName = txtCameraUserName.Text;
-            camerInfo.AdminPass = txtCameraPassword.Text;
-            camerInfo.Powerfrq = "0";
+            cameraInfo.DNS1 = "";
+            cameraInfo.DNS2 = "";
+            cameraInfo.AdminName = txtCameraUserName.Text;
+            cameraInfo.AdminPass = txtCameraPassword.Text;
+            cameraInfo.Powerfrq = "0";
             // A disabled combo keeps the stored value, and an empty stored value becomes "0". An
             // enabled combo with nothing selected also falls back to the stored value.
             if (cmbOverlay.Enabled)
             {
                 if (overlay.Value.Equals(""))
                 {
-                    camerInfo.Overlay = cameraConfig[cameraId].Overlay;
+                    cameraInfo.Overlay = cameraConfig[cameraId].Overlay;
                 }
                 else
                 {
-                    camerInfo.Overlay = overlay.Value.ToString();
+                    cameraInfo.Overlay = overlay.Value.ToString();
                 }
             }
             else
@@ -2275,22 +2275,22 @@ namespace NetworkMoniteringnitWellatia7
                 // デフォルト設定を利用する部分の白紙対応
                 if (cameraConfig[cameraId].Overlay.Equals(""))
                 {
-                    camerInfo.Overlay = "0";
+                    cameraInfo.Overlay = "0";
                 }
                 else
                 {
-                    camerInfo.Overlay = cameraConfig[cameraId].Overlay;
+                    cameraInfo.Overlay = cameraConfig[cameraId].Overlay;
                 }
             }
             if (cmbRotation.Enabled)
             {
                 if (rotation.Value.Equals(""))
                 {
-                    camerInfo.Rotation = cameraConfig[cameraId].Rotation;
+                    cameraInfo.Rotation = cameraConfig[cameraId].Rotation;
                 }
                 else
                 {
-                    camerInfo.Rotation = rotation.Value.ToString();
+                    cameraInfo.Rotation = rotation.Value.ToString();
                 }
             }
             else
@@ -2298,120 +2298,120 @@ namespace NetworkMoniteringnitWellatia7
                 // デフォルト設定を利用する部分の白紙対応
                 if (cameraConfig[cameraId].Rotation.Equals(""))
                 {
-                    camerInfo.Rotation = "0";
+                    cameraInfo.Rotation = "0";
                 }
                 else
                 {
-                    camerInfo.Rotation = cameraConfig[cameraId].Rotation;
+                    cameraInfo.Rotation = cameraConfig[cameraId].Rotation;
                 }
             }
-            camerInfo.EasyError = "0";
+            cameraInfo.EasyError = "0";
             // A disabled channel combo always stores channel "1".
             if (cmbChannel.Enabled)
             {
-                camerInfo.Ch = channel.Value.ToString();
+                cameraInfo.Ch = channel.Value.ToString();
             }
             else
             {
-                camerInfo.Ch = "1";
+                cameraInfo.Ch = "1";
             }
 
-            camerInfo.StreamNo = "1";
+            cameraInfo.StreamNo = "1";
             if (Properties.Settings.Default.DeliveryFormatStreamNo2List.Contains(deliveryFormat.Value.ToString()))
             {
-                camerInfo.StreamNo = "2";
+                cameraInfo.StreamNo = "2";
             }
             else if (Properties.Settings.Default.DeliveryFormatStreamNo3List.Contains(deliveryFormat.Value.ToString()))
             {
-                camerInfo.StreamNo = "3";
+                cameraInfo.StreamNo = "3";
             }
             else if (Properties.Settings.Default.DeliveryFormatStreamNo4List.Contains(deliveryFormat.Value.ToString()))
             {
-                camerInfo.StreamNo = "4";
+                cameraInfo.StreamNo = "4";
             }
 
             if (deliveryFormat.Key.ToString().Contains("H.264"))
             {
-                camerInfo.Mode = Properties.Settings.Default.H264Mode;
+                cameraInfo.Mode = Properties.Settings.Default.H264Mode;
 
                 if (Properties.Settings.Default.H264OverHttpModeValue.Contains(deliveryFormat.Value.ToString()))
                 {
-                    camerInfo.H264Mode = Properties.Settings.Default.H264OverHttpMode;
+                    cameraInfo.H264Mode = Properties.Settings.Default.H264OverHttpMode;
                 }
                 else if (Properties.Settings.Default.H264HttpModeValue.Contains(deliveryFormat.Value.ToString()))
                 {
-                    camerInfo.H264Mode = Properties.Settings.Default.H264HttpMode;
+                    cameraInfo.H264Mode = Properties.Settings.Default.H264HttpMode;
                 }
                 else
                 {
-                    camerInfo.H264Mode = Properties.Settings.Default.H264RTSP;
+                    cameraInfo.H264Mode = Properties.Settings.Default.H264RTSP;
                 }
 
             }
             else if (deliveryFormat.Key.ToString().Contains("H.265"))
             {
-                camerInfo.Mode = Properties.Settings.Default.H265Mode;
+                cameraInfo.Mode = Properties.Settings.Default.H265Mode;
 
                 if (Properties.Settings.Default.H265OverHttpModeValue.Contains(deliveryFormat.Value.ToString()))
                 {
-                    camerInfo.H264Mode = Properties.Settings.Default.H265OverHttpMode;
+                    cameraInfo.H264Mode = Properties.Settings.Default.H265OverHttpMode;
                 }
                 else if (Properties.Settings.Default.H265HttpModeValue.Contains(deliveryFormat.Value.ToString()))
                 {
-                    camerInfo.H264Mode = Properties.Settings.Default.H265HttpMode;
+                    cameraInfo.H264Mode = Properties.Settings.Default.H265HttpMode;
                 }
                 else
                 {
-                    camerInfo.H264Mode = Properties.Settings.Default.H265RTSP;
+                    cameraInfo.H264Mode = Properties.Settings.Default.H265RTSP;
                 }
 
             }
             else
             {
                 // MJPEGの場合はH264Modeの設定を引き継ぐ
-                camerInfo.Mode = Properties.Settings.Default.MJPEGMode;
+                cameraInfo.Mode = Properties.Settings.Default.MJPEGMode;
                 // MJPEG does not use H264Mode, but the stored H.264 setting is carried over. RTSP
                 // is used only when none is stored.
                 if (cameraConfig[cameraId].H264Mode == null || cameraConfig[cameraId].H264Mode.Equals(""))
                 {
-                    camerInfo.H264Mode = Properties.Settings.Default.H264RTSP;
+                    cameraInfo.H264Mode = Properties.Settings.Default.H264RTSP;
                 }
                 else
                 {
-                    camerInfo.H264Mode = cameraConfig[cameraId].H264Mode;
+                    cameraInfo.H264Mode = cameraConfig[cameraId].H264Mode;
                 }
 
             }
-            camerInfo.Resolution = resolution.Value.ToString();
-            camerInfo.Quality = "1";
-            camerInfo.fps = framerate.Value.ToString();
-            if (camerInfo.Maker.Equals(Properties.Settings.Default.cameraMakerOnvif))
+            cameraInfo.Resolution = resolution.Value.ToString();
+            cameraInfo.Quality = "1";
+            cameraInfo.fps = framerate.Value.ToString();
+            if (cameraInfo.Maker.Equals(Properties.Settings.Default.cameraMakerOnvif))
             {
-                camerInfo.Onvif = "1";
-                camerInfo.OnvifOverHttp = Properties.Settings.Default.OnvifRtspTypeUdp;
+                cameraInfo.Onvif = "1";
+                cameraInfo.OnvifOverHttp = Properties.Settings.Default.OnvifRtspTypeUdp;
                 // For the ONVIF maker value, the stream mode is always H.264 RTSP, whatever
                 // delivery format is selected.
-                camerInfo.Mode = Properties.Settings.Default.H264Mode; //オンビフは別管理
-                camerInfo.H264Mode = Properties.Settings.Default.H264RTSP; //オンビフは別管理
+                cameraInfo.Mode = Properties.Settings.Default.H264Mode; //オンビフは別管理
+                cameraInfo.H264Mode = Properties.Settings.Default.H264RTSP; //オンビフは別管理
             }
             else
             {
-                camerInfo.Onvif = "0";
+                cameraInfo.Onvif = "0";
             }
-            if (camerInfo.Maker.Equals(Properties.Settings.Default.cameraMakerNeca6))
+            if (cameraInfo.Maker.Equals(Properties.Settings.Default.cameraMakerNeca6))
             {
                 if (cmbUnit.Enabled)
                 {
                     if (cmbUnit.SelectedItem != null)
                     {
-                        camerInfo.Unit = ((DictionaryEntry)cmbUnit.SelectedItem).Value.ToString();
+                        cameraInfo.Unit = ((DictionaryEntry)cmbUnit.SelectedItem).Value.ToString();
                     }
                 }
                 if (cmbUnitChannel.Enabled)
                 {
                     if(cmbUnitChannel.SelectedItem != null)
                     {
-                        camerInfo.UnitChannel = ((DictionaryEntry)cmbUnitChannel.SelectedItem).Value.ToString();
+                        cameraInfo.UnitChannel = ((DictionaryEntry)cmbUnitChannel.SelectedItem).Value.ToString();
                     }
                 }
             }
@@ -2419,8 +2419,8 @@ namespace NetworkMoniteringnitWellatia7
             {
                 // Makers other than the cameraMakerNeca6 value always store unit and unit channel
                 // as "0".
-                camerInfo.Unit = "0";       //機能表にない場合のデフォルトパラメータ
-                camerInfo.UnitChannel = "0";        //機能表にない場合のデフォルトパラメータ
+                cameraInfo.Unit = "0";       //機能表にない場合のデフォルトパラメータ
+                cameraInfo.UnitChannel = "0";        //機能表にない場合のデフォルトパラメータ
             }
 
             // An entry with an ID already exists, so it keeps its ONVIF values and gets multicast
@@ -2433,11 +2433,11 @@ namespace NetworkMoniteringnitWellatia7
                 // it is never set.
                 foreach (string d in Properties.Settings.Default.MulticastFormatValues)
                 {
-                    camerInfo.RxType = "0";
+                    cameraInfo.RxType = "0";
 
                     if (deliveryFormat.Value.ToString().Equals(d))
                     {
-                        camerInfo.RxType = Properties.Settings.Default.RxTypeMulticastMode;
+                        cameraInfo.RxType = Properties.Settings.Default.RxTypeMulticastMode;
                         break;
                     }
                 }
@@ -2454,72 +2454,72 @@ namespace NetworkMoniteringnitWellatia7
                     if (addr_mc.AddressFamily == AddressFamily.InterNetwork)
                     {
                         // IPv4
-                        camerInfo.MCIPtype = "0";
+                        cameraInfo.MCIPtype = "0";
                     }
                     else
                     {
                         // IPv6
-                        camerInfo.MCIPtype = "1";
+                        cameraInfo.MCIPtype = "1";
                     }
                 }
                 else
                 {
-                    camerInfo.MCIPtype = "0";
+                    cameraInfo.MCIPtype = "0";
                 }
 
                 //先頭の"0"を切り落とす
-                camerInfo.MCAddress = MCIPInputControl.GetAddressValue();
+                cameraInfo.MCAddress = MCIPInputControl.GetAddressValue();
                 // An empty multicast port is stored as "0" rather than as an empty string.
-                camerInfo.MCDataPort = txtMCPortNumber.Text.Equals("") ? "0" : UtilString.TrimHeadZeroString(txtMCPortNumber.Text);
-                camerInfo.MCReportPort = "0";
-                camerInfo.OnvifProfileType = cameraConfig[cameraId].OnvifProfileType;
-                camerInfo.OnvifProfile = cameraConfig[cameraId].OnvifProfile;
-                camerInfo.OnvifOverHttp = cameraConfig[cameraId].OnvifOverHttp;
-                camerInfo.OnvifStreamType = cameraConfig[cameraId].OnvifStreamType;
-                camerInfo.OnvifFps = cameraConfig[cameraId].OnvifFps;
-                camerInfo.OnvifWidth = cameraConfig[cameraId].OnvifWidth;
-                camerInfo.OnvifHeight = cameraConfig[cameraId].OnvifHeight;
-                camerInfo.ModelName = modelName.Value.ToString();
+                cameraInfo.MCDataPort = txtMCPortNumber.Text.Equals("") ? "0" : UtilString.TrimHeadZeroString(txtMCPortNumber.Text);
+                cameraInfo.MCReportPort = "0";
+                cameraInfo.OnvifProfileType = cameraConfig[cameraId].OnvifProfileType;
+                cameraInfo.OnvifProfile = cameraConfig[cameraId].OnvifProfile;
+                cameraInfo.OnvifOverHttp = cameraConfig[cameraId].OnvifOverHttp;
+                cameraInfo.OnvifStreamType = cameraConfig[cameraId].OnvifStreamType;
+                cameraInfo.OnvifFps = cameraConfig[cameraId].OnvifFps;
+                cameraInfo.OnvifWidth = cameraConfig[cameraId].OnvifWidth;
+                cameraInfo.OnvifHeight = cameraConfig[cameraId].OnvifHeight;
+                cameraInfo.ModelName = modelName.Value.ToString();
 
-                camerInfo.OnvifMcMethod = cameraConfig[cameraId].OnvifMcMethod;
+                cameraInfo.OnvifMcMethod = cameraConfig[cameraId].OnvifMcMethod;
 
-                if (camerInfo.Maker.Equals(Properties.Settings.Default.cameraMakerOnvif))
+                if (cameraInfo.Maker.Equals(Properties.Settings.Default.cameraMakerOnvif))
                 {
-                    camerInfo.Resolution = Properties.Settings.Default.OnvifNoEntryValue;
+                    cameraInfo.Resolution = Properties.Settings.Default.OnvifNoEntryValue;
 
                     //Onvifの場合は、登録済みのモデル名を引き継ぐ
-                    if (cameraConfig[cameraId].Maker.Equals(camerInfo.Maker)
+                    if (cameraConfig[cameraId].Maker.Equals(cameraInfo.Maker)
                         && !cameraConfig[cameraId].ModelName.Equals(Properties.Settings.Default.OnvifNewEntryModelName))
                     {
-                        camerInfo.ModelName = cameraConfig[cameraId].ModelName;
+                        cameraInfo.ModelName = cameraConfig[cameraId].ModelName;
                     }
 
                     //ONVIFでHTTPの場合、H264をHTTPに変換
                     if (cameraConfig[cameraId].OnvifOverHttp.Equals(Properties.Settings.Default.OnvifRtspTypeHttp))
                     {
-                        camerInfo.H264Mode = Properties.Settings.Default.H264OverHttpMode;
+                        cameraInfo.H264Mode = Properties.Settings.Default.H264OverHttpMode;
                     }
                 }
             }
             else
             {
-                camerInfo.RxType = "";
-                camerInfo.MCIPtype = "";
-                camerInfo.MCAddress = "";
-                camerInfo.MCDataPort = "";
-                camerInfo.MCReportPort = "";
-                camerInfo.OnvifProfileType = "0";
-                camerInfo.OnvifProfile = "";
-                camerInfo.OnvifOverHttp = Properties.Settings.Default.OnvifRtspTypeUdp;
-                camerInfo.OnvifStreamType = "";
-                camerInfo.OnvifFps = "";
-                camerInfo.OnvifWidth = "";
-                camerInfo.OnvifHeight = "";
-                camerInfo.ModelName = modelName.Value.ToString();
+                cameraInfo.RxType = "";
+                cameraInfo.MCIPtype = "";
+                cameraInfo.MCAddress = "";
+                cameraInfo.MCDataPort = "";
+                cameraInfo.MCReportPort = "";
+                cameraInfo.OnvifProfileType = "0";
+                cameraInfo.OnvifProfile = "";
+                cameraInfo.OnvifOverHttp = Properties.Settings.Default.OnvifRtspTypeUdp;
+                cameraInfo.OnvifStreamType = "";
+                cameraInfo.OnvifFps = "";
+                cameraInfo.OnvifWidth = "";
+                cameraInfo.OnvifHeight = "";
+                cameraInfo.ModelName = modelName.Value.ToString();
 
-                camerInfo.Unit = "0";       //機能表にない場合のデフォルトパラメータ
-                camerInfo.UnitChannel = "0";        //機能表にない場合のデフォルトパラメータ
-                camerInfo.OnvifMcMethod = "0";
+                cameraInfo.Unit = "0";       //機能表にない場合のデフォルトパラメータ
+                cameraInfo.UnitChannel = "0";        //機能表にない場合のデフォルトパラメータ
+                cameraInfo.OnvifMcMethod = "0";
             }
 
             //保存中かのチェック
@@ -2527,41 +2527,41 @@ namespace NetworkMoniteringnitWellatia7
             {
                 if (!cameraConfig[cameraId].RxType.Equals(""))
                 {
-                    camerInfo.RxType = cameraConfig[cameraId].RxType;
+                    cameraInfo.RxType = cameraConfig[cameraId].RxType;
                 }
                 if (!cameraConfig[cameraId].MCIPtype.Equals(""))
                 {
-                    camerInfo.MCIPtype = cameraConfig[cameraId].MCIPtype;
+                    cameraInfo.MCIPtype = cameraConfig[cameraId].MCIPtype;
                 }
                 if (!cameraConfig[cameraId].MCAddress.Equals(""))
                 {
-                    camerInfo.MCAddress = cameraConfig[cameraId].MCAddress;
+                    cameraInfo.MCAddress = cameraConfig[cameraId].MCAddress;
                 }
                 if (!cameraConfig[cameraId].MCDataPort.Equals(""))
                 {
-                    camerInfo.MCDataPort = cameraConfig[cameraId].MCDataPort;
+                    cameraInfo.MCDataPort = cameraConfig[cameraId].MCDataPort;
                 }
                 if (!cameraConfig[cameraId].MCReportPort.Equals(""))
                 {
-                    camerInfo.MCReportPort = cameraConfig[cameraId].MCReportPort;
+                    cameraInfo.MCReportPort = cameraConfig[cameraId].MCReportPort;
                 }
             }
 
             //H264をHTTPに変換
             if (m_main != null)
             {
-                m_main.convertH264HttpMode2H264OverHttp(ref camerInfo, new string[] { Properties.Settings.Default.cameraMakerSonyG6 });
+                m_main.convertH264HttpMode2H264OverHttp(ref cameraInfo, new string[] { Properties.Settings.Default.cameraMakerSonyG6 });
             }
 
             // A cameraId past the end of the list appends the entry. Otherwise the slot is
             // replaced.
             if (cameraId < cameraConfig.Count)
             {
-                cameraConfig[cameraId] = camerInfo;
+                cameraConfig[cameraId] = cameraInfo;
             }
             else
             {
-                cameraConfig.Add(camerInfo);
+                cameraConfig.Add(cameraInfo);
             }
         }
 

@@ -113,7 +113,7 @@ namespace NetworkMoniteringnitWellatia7 {
             // failures.
             btnSettingDownload.Enabled = false;
             // 入力内容チェック
-            if (!inputValidae(ref messageId)) {
+            if (!inputValidate(ref messageId)) {
                 errFlag = false;
                 error = "AS001ERR004";
             }
@@ -210,13 +210,13 @@ namespace NetworkMoniteringnitWellatia7 {
                         // 一時ファイルダウンロード
 
                         // ダウンロード用フォルダの存在確認を行う
-                        String temDirPath = Path.Combine(Properties.Settings.Default.AppDataDirectory
+                        String tempDirPath = Path.Combine(Properties.Settings.Default.AppDataDirectory
                                                             , Properties.Settings.Default.tempDirectory);
-                        String downloadDirPath = Path.Combine(temDirPath, Properties.Settings.Default.downloadTemporaryDirectory);
+                        String downloadDirPath = Path.Combine(tempDirPath, Properties.Settings.Default.downloadTemporaryDirectory);
                         String downloadFilePath = Path.Combine(downloadDirPath, "wellatia_7.zip");
                         // An old temp file is removed only when the temp folder already exists.
                         // Otherwise the whole download folder path is created.
-                        if (Directory.Exists(temDirPath)) {
+                        if (Directory.Exists(tempDirPath)) {
                             if (File.Exists(downloadFilePath)) {
                                 // 古いファイルが残っていれば消去
                                 File.Delete(downloadFilePath);
@@ -347,9 +347,9 @@ namespace NetworkMoniteringnitWellatia7 {
                             try {
                                 // The whole temp folder is deleted recursively on every path. A
                                 // failed delete is ignored.
-                                if (Directory.Exists(temDirPath)) {
+                                if (Directory.Exists(tempDirPath)) {
                                     // 配下のファイル、フォルダ共に削除
-                                    Directory.Delete(temDirPath, true);
+                                    Directory.Delete(tempDirPath, true);
                                 }
                             }
                             catch {
@@ -424,7 +424,7 @@ namespace NetworkMoniteringnitWellatia7 {
         /// </summary>
         private void updateWellatiaConnectionInfo() {
             // wellatia seriesネットワーク接続設定のIPアドレス部のコントロールにAppから取得したIPアドレスを代入し初期化
-            wellatiaIpInputControl.SetIPAdressFromString(Properties.Settings.Default.wellatiaDownloadIp);
+            wellatiaIpInputControl.SetIPAddressFromString(Properties.Settings.Default.wellatiaDownloadIp);
             // wellatia seriesネットワーク接続設定のポート部のコントロールにAppから取得したポート番号を代入し初期化
             txtWellatiaHttpPort.Text = Properties.Settings.Default.wellatiaDownloadPort; 
             // wellatia seriesネットワーク接続設定のユーザー名部のコントロールにAppから取得したユーザー名を代入し初期化
@@ -438,7 +438,7 @@ namespace NetworkMoniteringnitWellatia7 {
         /// </summary>
         ///　<param name="messageId">メッセージID</param>
         ///　<returns>入力値</returns>
-        private bool inputValidae(ref string messageId) {
+        private bool inputValidate(ref string messageId) {
             try {
                 //　IPアドレスチェック
                 String ipAddress = wellatiaIpInputControl.GetAddressValue();
@@ -504,7 +504,7 @@ namespace NetworkMoniteringnitWellatia7 {
             asyncOtherException = null;
             webAccessWorker.RunWorkerAsync(request);
 
-            int progreess = 1;
+            int progress = 1;
             // This polls the static result fields that the worker thread fills. The UI thread
             // sleeps in this loop and does not pump messages, so the panel is repainted by hand
             // with Update. The loop ends only when one of the three fields is set.
@@ -514,13 +514,13 @@ namespace NetworkMoniteringnitWellatia7 {
                 // The range is split into one slice per timeout second plus one. For 0..50 that is
                 // 50 / 11 = 4 by integer division, so the bar moves 4 points each second. For
                 // 50..100 it moves from 50 by 4 per second.
-                int interval = progreess * ((prgMaxVal - prgInitVal) / ((request.Timeout / 1000) + 1));
+                int interval = progress * ((prgMaxVal - prgInitVal) / ((request.Timeout / 1000) + 1));
                 interval = (interval > prgMaxVal) ? prgMaxVal : interval;
                 downloadProgressBar.Value = prgInitVal + interval;
 
                 // 1秒間処理を停止する
                 Thread.Sleep(1000);
-                progreess++;
+                progress++;
             }
             downloadProgressBar.Value = prgMaxVal;
             if (asyncGetResponse != null) {

@@ -138,7 +138,7 @@ namespace NetworkMoniteringnitWellatia7 {
             btnSettingUpload.Enabled = false;
 
             //入力値の検証
-            if( !inputValidae( ref logMessageId ) ) {
+            if( !inputValidate( ref logMessageId ) ) {
                 result = false;
                 messageId = "AS001ERR004";
             } else {
@@ -436,7 +436,7 @@ namespace NetworkMoniteringnitWellatia7 {
         /// </summary>
         private void updateWellatiaConnectionInfo() {
             //接続情報取得
-            this.wellatiaIpInputControl.SetIPAdressFromString( NetworkMoniteringnitWellatia7.Properties.Settings.Default.wellatiaUploadIp );
+            this.wellatiaIpInputControl.SetIPAddressFromString( NetworkMoniteringnitWellatia7.Properties.Settings.Default.wellatiaUploadIp );
             this.txtWellatiaHttpPort.Text = NetworkMoniteringnitWellatia7.Properties.Settings.Default.wellatiaUploadPort;
             this.txtWebUserName.Text = NetworkMoniteringnitWellatia7.Properties.Settings.Default.wellatiaUploadWebUser;
         }
@@ -462,7 +462,7 @@ namespace NetworkMoniteringnitWellatia7 {
         /// <summary>
         /// 入力チェック
         /// </summary>
-        private bool inputValidae( ref string messageId ) {
+        private bool inputValidate( ref string messageId ) {
 
             //IPアドレスの整合性チェック
             try {
@@ -597,8 +597,8 @@ namespace NetworkMoniteringnitWellatia7 {
         /// <param name="statusCode">ステータスコード</param>
         /// <param name="messageId">返却メッセージ</param>
         private void getWebAccessRequestStream( WebRequest request, int prgInitVal, int prgMaxVal, ref Stream reqStream, ref HttpStatusCode statusCode, ref string messageId ) {
-            BackgroundWorker webReqSteamWorker = new BackgroundWorker();
-            webReqSteamWorker.DoWork += new DoWorkEventHandler( webReqSteamWorker_DoWork );
+            BackgroundWorker webReqStreamWorker = new BackgroundWorker();
+            webReqStreamWorker.DoWork += new DoWorkEventHandler( webReqStreamWorker_DoWork );
             //プログレスバーの初期値
             uploadProgressBar.Value = prgInitVal;
 
@@ -607,7 +607,7 @@ namespace NetworkMoniteringnitWellatia7 {
             asyncAccessException = null;
             asyncOtherException = null;
 
-            webReqSteamWorker.RunWorkerAsync( request );
+            webReqStreamWorker.RunWorkerAsync( request );
 
             int p = 1;
             while( asyncReqStream == null && asyncAccessException == null && asyncOtherException == null ) {
@@ -754,11 +754,11 @@ namespace NetworkMoniteringnitWellatia7 {
         }
 
         /// <summary>
-        /// 非同期処理　WebReqSteam非同期処理スレッド
+        /// 非同期処理　WebReqStream非同期処理スレッド
         /// </summary>
         /// <param name="sender">sender</param>
         /// <param name="e">DoWorkEventArgs</param>
-        private void webReqSteamWorker_DoWork( object sender, DoWorkEventArgs e ) {
+        private void webReqStreamWorker_DoWork( object sender, DoWorkEventArgs e ) {
             HttpWebRequest request = (HttpWebRequest)e.Argument;
 
             try {

@@ -23,7 +23,7 @@ namespace NetworkMoniteringnitWellatia7
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
 
-			// The index order here must match the box order, because SetIPAdressFromString copies
+			// The index order here must match the box order, because SetIPAddressFromString copies
 			// octet i into IPText[i].
 			IPText = new TextBox[4];
 			IPText[0] = IPTxtBox0;
@@ -70,7 +70,7 @@ namespace NetworkMoniteringnitWellatia7
     /// Anything other than exactly four dot-separated parts clears every box. MaxLength limits
     /// typing only, so a part set here is kept as given.
     /// </summary>
-    public void SetIPAdressFromString(string ip)
+    public void SetIPAddressFromString(string ip)
     {
       string[] IpArray = ip.Split('.');
 

@@ -218,7 +218,7 @@ namespace NetworkMoniteringnitWellatia7
         
         int                 currentPageMax = 1;
         
-        int                 registoredCamera = 0;
+        int                 registeredCamera = 0;
         int                 selectRow = -1;
         Font                boldFont = null;
 
@@ -318,7 +318,7 @@ namespace NetworkMoniteringnitWellatia7
                     }
                     // The screen switches only when the detail view accepts the list. A blank
                     // entry appended above stays in the list either way.
-                    if (m_Form.UpadateCameraSettingView(ref this.listCameraInfo, e.RowIndex))
+                    if (m_Form.UpdateCameraSettingView(ref this.listCameraInfo, e.RowIndex))
                     {
                         m_main.changeProgressText("カメラ設定＞詳細設定＞" + "カメラ番号" + (e.RowIndex + 1).ToString());
                         m_main.changeMainControl(Properties.Settings.Default.CameraDetailControlIndex);
@@ -328,13 +328,13 @@ namespace NetworkMoniteringnitWellatia7
                 else if (dgv.Columns[e.ColumnIndex].Name == "Delete" && btnDeleteCells[e.RowIndex].Enabled == true)
                 {
                     //確認フォーム
-                    string confimationTitle,confimationMessage;
+                    string confirmationTitle,confirmationMessage;
                     
-                    // confimation text
-                    confimationTitle = m_main.dsAileConfig.getMessageTitle("AS001CMP004");
-                    confimationMessage = m_main.dsAileConfig.getMessage("AS003I002");
-                    Form_Confirmation frmConf = new Form_Confirmation(confimationTitle,
-                        new string[]{ confimationMessage, string.Format("カメラ{0}",(e.RowIndex + 1).ToString())});
+                    // confirmation text
+                    confirmationTitle = m_main.dsAileConfig.getMessageTitle("AS001CMP004");
+                    confirmationMessage = m_main.dsAileConfig.getMessage("AS003I002");
+                    Form_Confirmation frmConf = new Form_Confirmation(confirmationTitle,
+                        new string[]{ confirmationMessage, string.Format("カメラ{0}",(e.RowIndex + 1).ToString())});
                     frmConf.btnOKEvent += new Form_Confirmation.OK(this.confirmOKEvent);
                     frmConf.btnCancelEvent += new Form_Confirmation.Cancel(this.confirmCancelEvent);
 
@@ -359,7 +359,7 @@ namespace NetworkMoniteringnitWellatia7
             // The MAC register is rebuilt from scratch on every refresh, so it holds exactly the
             // MACs of cameras listed below.
             macAddressGenerator.initialize();
-            registoredCamera = 0;
+            registeredCamera = 0;
 
             // カメラが登録されている場合、反映
             for (int i = 0; i < listCameraInfo.Count; i++)
@@ -392,7 +392,7 @@ namespace NetworkMoniteringnitWellatia7
                     // 登録削除ボタン
                     btnDeleteCells[i].Enabled = true;
 
-                    registoredCamera++;
+                    registeredCamera++;
                 }
             }
 
@@ -421,9 +421,9 @@ namespace NetworkMoniteringnitWellatia7
 
             dgv.Refresh();
 
-            // The page count must be recalculated after registoredCamera is recounted above, and
+            // The page count must be recalculated after registeredCamera is recounted above, and
             // before the paging buttons are enabled from it.
-            caclCurrentMaxPage();
+            calcCurrentMaxPage();
 
             isEnablePagingButton();
         }
@@ -681,10 +681,10 @@ namespace NetworkMoniteringnitWellatia7
         {
             lblCurrentCameraListPage.Text = string.Format("{0}ページ", (cur_page + 1));
         }
-        private void caclCurrentMaxPage()
+        private void calcCurrentMaxPage()
         {
             // With nothing registered, only the "登録" row on page 1 is usable.
-            if (registoredCamera == 0)
+            if (registeredCamera == 0)
             {
                 currentPageMax = 1;
             }
@@ -693,7 +693,7 @@ namespace NetworkMoniteringnitWellatia7
                 // The +1 counts the single "登録" row after the registered cameras, so it always
                 // gets a page. With 8 cameras and 8 rows per page: ceil(9 / 8) = 2 pages. With
                 // every slot registered there is no such row, so no page is added for it.
-                currentPageMax = (int)Math.Ceiling((double)Math.Min(registoredCamera + 1, getMaxCameraNumber()) / (double)Properties.Settings.Default.MaxCameraViewPerPage);
+                currentPageMax = (int)Math.Ceiling((double)Math.Min(registeredCamera + 1, getMaxCameraNumber()) / (double)Properties.Settings.Default.MaxCameraViewPerPage);
             }
         }
 
@@ -932,12 +932,12 @@ namespace NetworkMoniteringnitWellatia7
             if (isAlterConfigContents(ctrl))
             {
                 //確認フォーム
-                string confimationTitle, confimationMessage;
+                string confirmationTitle, confirmationMessage;
                 
-                // confimation text
-                confimationTitle = m_main.dsAileConfig.getMessageTitle("AS001CNF002");
-                confimationMessage = m_main.dsAileConfig.getMessage("AS001I007");
-                Form_Confirmation frmConfCancel = new Form_Confirmation(confimationTitle, new string[] { confimationMessage });
+                // confirmation text
+                confirmationTitle = m_main.dsAileConfig.getMessageTitle("AS001CNF002");
+                confirmationMessage = m_main.dsAileConfig.getMessage("AS001I007");
+                Form_Confirmation frmConfCancel = new Form_Confirmation(confirmationTitle, new string[] { confirmationMessage });
                 frmConfCancel.btnOKEvent += new Form_Confirmation.OK(confirmOKEvent);
                 frmConfCancel.btnCancelEvent += new Form_Confirmation.Cancel(confirmCancelEvent);
 

@@ -91,9 +91,9 @@ namespace NetworkMoniteringnitWellatia7
         public static bool isIpFormat(string data)
         {
             string splitString = ".";
-            int splitCont = data.Length - data.Replace(splitString.ToString(), "").Length;
+            int splitCount = data.Length - data.Replace(splitString.ToString(), "").Length;
             //"."の数が3じゃなかったら
-            if (splitCont != 3)
+            if (splitCount != 3)
             {
                 return false;
             }

@@ -424,12 +424,12 @@ namespace NetworkMoniteringnitWellatia7
             cmbObj.Items.Clear();
             foreach (DataRow row in setDataRows)
             {
-                string _defaltValue = defaultValue["Value"].ToString();
+                string _defaultValue = defaultValue["Value"].ToString();
 
                 string name = row["Name"].ToString();
                 // Items match the default by their stored value string, not by display name. The
                 // default item gets DefaultValueSign appended to its display text.
-                if (row["Value"].ToString().Equals(_defaltValue))
+                if (row["Value"].ToString().Equals(_defaultValue))
                 {
                     name = name + " " + Properties.Settings.Default.DefaultValueSign;
                     defaultDisp = new DictionaryEntry(name, row["Value"]);
@@ -828,8 +828,8 @@ namespace NetworkMoniteringnitWellatia7
             this.lblCustomLayoutVSplit = new System.Windows.Forms.Label();
             this.pnlVariousViewSetting = new System.Windows.Forms.Panel();
             this.cmbLiveviewerBackground = new System.Windows.Forms.ComboBox();
-            this.libLiveviewerBackground = new System.Windows.Forms.Label();
-            this.lblViewerSeqIntervalPosifix = new System.Windows.Forms.Label();
+            this.lblLiveviewerBackground = new System.Windows.Forms.Label();
+            this.lblViewerSeqIntervalPostfix = new System.Windows.Forms.Label();
             this.cmbPartingLineSize = new System.Windows.Forms.ComboBox();
             this.cmbViewerShowInfo = new System.Windows.Forms.ComboBox();
             this.txtViewerSeqInterval = new System.Windows.Forms.TextBox();
@@ -967,8 +967,8 @@ namespace NetworkMoniteringnitWellatia7
             // 
             this.pnlVariousViewSetting.BackColor = System.Drawing.Color.White;
             this.pnlVariousViewSetting.Controls.Add(this.cmbLiveviewerBackground);
-            this.pnlVariousViewSetting.Controls.Add(this.libLiveviewerBackground);
-            this.pnlVariousViewSetting.Controls.Add(this.lblViewerSeqIntervalPosifix);
+            this.pnlVariousViewSetting.Controls.Add(this.lblLiveviewerBackground);
+            this.pnlVariousViewSetting.Controls.Add(this.lblViewerSeqIntervalPostfix);
             this.pnlVariousViewSetting.Controls.Add(this.cmbPartingLineSize);
             this.pnlVariousViewSetting.Controls.Add(this.cmbViewerShowInfo);
             this.pnlVariousViewSetting.Controls.Add(this.txtViewerSeqInterval);
@@ -997,27 +997,27 @@ namespace NetworkMoniteringnitWellatia7
             this.cmbLiveviewerBackground.Size = new System.Drawing.Size(118, 26);
             this.cmbLiveviewerBackground.TabIndex = 5;
             // 
-            // libLiveviewerBackground
+            // lblLiveviewerBackground
             // 
-            this.libLiveviewerBackground.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
-            this.libLiveviewerBackground.Font = new System.Drawing.Font("メイリオ", 9.75F, System.Drawing.FontStyle.Bold);
-            this.libLiveviewerBackground.Location = new System.Drawing.Point(10, 71);
-            this.libLiveviewerBackground.Name = "libLiveviewerBackground";
-            this.libLiveviewerBackground.Size = new System.Drawing.Size(168, 26);
-            this.libLiveviewerBackground.TabIndex = 99;
-            this.libLiveviewerBackground.Text = "ライブ映像背景色";
-            this.libLiveviewerBackground.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblLiveviewerBackground.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
+            this.lblLiveviewerBackground.Font = new System.Drawing.Font("メイリオ", 9.75F, System.Drawing.FontStyle.Bold);
+            this.lblLiveviewerBackground.Location = new System.Drawing.Point(10, 71);
+            this.lblLiveviewerBackground.Name = "lblLiveviewerBackground";
+            this.lblLiveviewerBackground.Size = new System.Drawing.Size(168, 26);
+            this.lblLiveviewerBackground.TabIndex = 99;
+            this.lblLiveviewerBackground.Text = "ライブ映像背景色";
+            this.lblLiveviewerBackground.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // lblViewerSeqIntervalPosifix
+            // lblViewerSeqIntervalPostfix
             // 
-            this.lblViewerSeqIntervalPosifix.BackColor = System.Drawing.Color.White;
-            this.lblViewerSeqIntervalPosifix.Font = new System.Drawing.Font("メイリオ", 9F, System.Drawing.FontStyle.Bold);
-            this.lblViewerSeqIntervalPosifix.Location = new System.Drawing.Point(558, 8);
-            this.lblViewerSeqIntervalPosifix.Name = "lblViewerSeqIntervalPosifix";
-            this.lblViewerSeqIntervalPosifix.Size = new System.Drawing.Size(88, 25);
-            this.lblViewerSeqIntervalPosifix.TabIndex = 99;
-            this.lblViewerSeqIntervalPosifix.Text = "秒(５～６０)";
-            this.lblViewerSeqIntervalPosifix.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblViewerSeqIntervalPostfix.BackColor = System.Drawing.Color.White;
+            this.lblViewerSeqIntervalPostfix.Font = new System.Drawing.Font("メイリオ", 9F, System.Drawing.FontStyle.Bold);
+            this.lblViewerSeqIntervalPostfix.Location = new System.Drawing.Point(558, 8);
+            this.lblViewerSeqIntervalPostfix.Name = "lblViewerSeqIntervalPostfix";
+            this.lblViewerSeqIntervalPostfix.Size = new System.Drawing.Size(88, 25);
+            this.lblViewerSeqIntervalPostfix.TabIndex = 99;
+            this.lblViewerSeqIntervalPostfix.Text = "秒(５～６０)";
+            this.lblViewerSeqIntervalPostfix.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // cmbPartingLineSize
             // 
@@ -1266,7 +1266,7 @@ namespace NetworkMoniteringnitWellatia7
         #region ******** コントロール ********
         private System.Windows.Forms.Label lblViewerSeqInterval;
         private System.Windows.Forms.TextBox txtViewerSeqInterval;
-        private System.Windows.Forms.Label lblViewerSeqIntervalPosifix;
+        private System.Windows.Forms.Label lblViewerSeqIntervalPostfix;
         private System.Windows.Forms.Label lblStartMonitorSetting;
         private System.Windows.Forms.ComboBox cmbStartViewerSeq;
         private System.Windows.Forms.Label lblStartViewerSeq;
@@ -1294,7 +1294,7 @@ namespace NetworkMoniteringnitWellatia7
         private System.Windows.Forms.Label lblCustomLayoutUse;
         private System.Windows.Forms.Label lblCustomLayoutVSplit;
         private System.Windows.Forms.ComboBox cmbLiveviewerBackground;
-        private System.Windows.Forms.Label libLiveviewerBackground;
+        private System.Windows.Forms.Label lblLiveviewerBackground;
         #endregion *** コントロール ***
     }
 }

@@ -216,7 +216,7 @@ namespace NetworkMoniteringnitWellatia7
       {
         // Permitted symbols are escaped before they go inside the character class. The class is
         // quantified with '*', so an empty host name passes this check.
-        string regexString = "^[0-9a-zA-Z" + LimitedInputText.SymbolRegexEscap(permitSymbol, Settings.Default.RegexEscapeWords) + "]*$";
+        string regexString = "^[0-9a-zA-Z" + LimitedInputText.SymbolRegexEscape(permitSymbol, Settings.Default.RegexEscapeWords) + "]*$";
         Regex rg = new Regex(regexString);
         if (!rg.Match(cameraHostFormatString).Success)
         {
@@ -372,7 +372,7 @@ namespace NetworkMoniteringnitWellatia7
       }
       #endregion
 
-      #region Broadcasrアドレス
+      #region Broadcastアドレス
       if (ip.Equals(string.Join(".", BroadcastArray)))
       {
         return false;
@@ -502,7 +502,7 @@ namespace NetworkMoniteringnitWellatia7
       }
       #endregion
 
-      #region GWのBroadcasrアドレス
+      #region GWのBroadcastアドレス
       if (gateway.Equals(string.Join(".", GatewayBroadcastArray)))
       {
         return false;
@@ -798,7 +798,7 @@ namespace NetworkMoniteringnitWellatia7
       //Ascii + symbol
       if (retval)
       {
-        string symbolString = LimitedInputText.SymbolRegexEscap(symbol, Settings.Default.RegexEscapeWords);
+        string symbolString = LimitedInputText.SymbolRegexEscape(symbol, Settings.Default.RegexEscapeWords);
         string regexString = "^[0-9a-zA-Z" + symbolString + "]+$";
         Regex rg = new Regex(regexString);
         if (!rg.IsMatch(userName))
@@ -850,7 +850,7 @@ namespace NetworkMoniteringnitWellatia7
       //Symbolチェック
       if (retval)
       {
-        string symbolString = LimitedInputText.SymbolRegexEscap(symbol, Settings.Default.RegexEscapeWords);
+        string symbolString = LimitedInputText.SymbolRegexEscape(symbol, Settings.Default.RegexEscapeWords);
         string regexString = "^[0-9a-zA-Z" + symbolString + "]+$";
         Regex rg = new Regex(regexString);
         if (!rg.IsMatch(userName))
@@ -887,7 +887,7 @@ namespace NetworkMoniteringnitWellatia7
       //Symbolチェック
       if (retval)
       {
-        string symbolString = LimitedInputText.SymbolRegexEscap(symbol, Settings.Default.RegexEscapeWords);
+        string symbolString = LimitedInputText.SymbolRegexEscape(symbol, Settings.Default.RegexEscapeWords);
         string regexString = "^[0-9a-zA-Z" + symbolString + "]+$";
         Regex rg = new Regex(regexString);
         if (!rg.IsMatch(passwd))

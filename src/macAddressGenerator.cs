@@ -39,7 +39,7 @@ namespace NetworkMoniteringnitWellatia7
             
         }
 
-        public static string GenarateMacAdress()
+        public static string GenerateMacAddress()
         {
             string genMac = "";
 

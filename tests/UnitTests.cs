@@ -43,7 +43,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
                 Matches = f => f is T,
                 Act = f =>
                 {
-                    App.Field<IPInputControl>(f, "wellatiaIpInputControl").SetIPAdressFromString("127.0.0.1");
+                    App.Field<IPInputControl>(f, "wellatiaIpInputControl").SetIPAddressFromString("127.0.0.1");
                     App.Field<TextBox>(f, "txtWellatiaHttpPort").Text = port.ToString();
                     App.Field<TextBox>(f, "txtWebUserName").Text = user;
                     App.Field<TextBox>(f, "txtWebAccessPasswd").Text = password;
@@ -106,7 +106,7 @@ namespace NetworkMoniteringnitWellatia7.Tests
                     Act = f =>
                     {
                         IPInputControl address = App.Field<IPInputControl>(f, "wellatiaIpInputControl");
-                        address.SetIPAdressFromString("12.0.0.1");
+                        address.SetIPAddressFromString("12.0.0.1");
                         TextBox first = App.Field<TextBox>(address, "IPTxtBox0");
                         first.Focus();
                         first.SelectAll();

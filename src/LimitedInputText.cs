@@ -110,7 +110,7 @@ namespace NetworkMoniteringnitWellatia7
         {
             // Allowed symbols join the character class, so a symbol with meaning inside brackets
             // must be listed in escapeSymbols.
-            string pattern = "[0-9a-zA-Z"+SymbolRegexEscap(permitSymbol, escapeSymbols)+"]";
+            string pattern = "[0-9a-zA-Z"+SymbolRegexEscape(permitSymbol, escapeSymbols)+"]";
             System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex(pattern);
 
             if (!rgx.IsMatch(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back)
@@ -131,14 +131,14 @@ namespace NetworkMoniteringnitWellatia7
 
         public static void TextChange_NumericLimitedSymbol(TextBox sender, EventArgs e, string permitSymbol, string escapeSymbols)
         {
-            string pattern = "[^0-9"+SymbolRegexEscap(permitSymbol, escapeSymbols)+"]";
+            string pattern = "[^0-9"+SymbolRegexEscape(permitSymbol, escapeSymbols)+"]";
             sender.Text = System.Text.RegularExpressions.Regex.Replace(sender.Text, pattern, "");
 
         }
 
         public static void TextChange_NumericAlphaLimitedSymbol(TextBox sender, EventArgs e, string permitSymbol, string escapeSymbols)
         {
-            string pattern = "[^0-9a-zA-Z"+SymbolRegexEscap(permitSymbol, escapeSymbols)+"]";
+            string pattern = "[^0-9a-zA-Z"+SymbolRegexEscape(permitSymbol, escapeSymbols)+"]";
             sender.Text = System.Text.RegularExpressions.Regex.Replace(sender.Text, pattern, "");
 
         }
@@ -147,7 +147,7 @@ namespace NetworkMoniteringnitWellatia7
         /// Puts a backslash before each character of symbol that appears in escapeSymbols. Example:
         /// symbol ".-" with escapeSymbols "-" gives ".\-".
         /// </summary>
-        public static string SymbolRegexEscap(string symbol, string escapeSymbols)
+        public static string SymbolRegexEscape(string symbol, string escapeSymbols)
         {
             string txt = symbol;
             // A listed backslash is escaped first, so the backslashes put before the other
