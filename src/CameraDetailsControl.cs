@@ -697,35 +697,35 @@ namespace NetworkMoniteringnitWellatia7
             // 配信フォーマット
             if (cmbDeliveryFormat.SelectedItem != null)
             {
-                DictionaryEntry DeliveryFormatDic = (DictionaryEntry)cmbDeliveryFormat.SelectedItem;
+                DictionaryEntry deliveryFormat = (DictionaryEntry)cmbDeliveryFormat.SelectedItem;
 
                 // The stream number comes from which configured list contains the format value. A
                 // value in none of the lists gives stream 1.
                 in_CameraInfo.StreamNo = "1";
-                if (Properties.Settings.Default.DeliveryFormatStreamNo2List.Contains(DeliveryFormatDic.Value.ToString()))
+                if (Properties.Settings.Default.DeliveryFormatStreamNo2List.Contains(deliveryFormat.Value.ToString()))
                 {
                     in_CameraInfo.StreamNo = "2";
                 }
-                else if (Properties.Settings.Default.DeliveryFormatStreamNo3List.Contains(DeliveryFormatDic.Value.ToString()))
+                else if (Properties.Settings.Default.DeliveryFormatStreamNo3List.Contains(deliveryFormat.Value.ToString()))
                 {
                     in_CameraInfo.StreamNo = "3";
                 }
-                else if (Properties.Settings.Default.DeliveryFormatStreamNo4List.Contains(DeliveryFormatDic.Value.ToString()))
+                else if (Properties.Settings.Default.DeliveryFormatStreamNo4List.Contains(deliveryFormat.Value.ToString()))
                 {
                     in_CameraInfo.StreamNo = "4";
                 }
 
                 // The mode is chosen from the display text, by whether it contains "H.264" or
                 // "H.265". Anything else counts as MJPEG.
-                if (DeliveryFormatDic.Key.ToString().Contains("H.264"))
+                if (deliveryFormat.Key.ToString().Contains("H.264"))
                 {
                     in_CameraInfo.Mode = Properties.Settings.Default.H264Mode;
                     
-                    if (Properties.Settings.Default.H264OverHttpModeValue.Contains(DeliveryFormatDic.Value.ToString()))
+                    if (Properties.Settings.Default.H264OverHttpModeValue.Contains(deliveryFormat.Value.ToString()))
                     {
                         in_CameraInfo.H264Mode = Properties.Settings.Default.H264OverHttpMode;
                     }
-                    else if (Properties.Settings.Default.H264HttpModeValue.Contains(DeliveryFormatDic.Value.ToString()))
+                    else if (Properties.Settings.Default.H264HttpModeValue.Contains(deliveryFormat.Value.ToString()))
                     {
                         in_CameraInfo.H264Mode = Properties.Settings.Default.H264HttpMode;
                     }
@@ -734,15 +734,15 @@ namespace NetworkMoniteringnitWellatia7
                         in_CameraInfo.H264Mode = Properties.Settings.Default.H264RTSP;
                     }
                 }
-                else if (DeliveryFormatDic.Key.ToString().Contains("H.265"))
+                else if (deliveryFormat.Key.ToString().Contains("H.265"))
                 {
                     in_CameraInfo.Mode = Properties.Settings.Default.H265Mode;
                     
-                    if (Properties.Settings.Default.H265OverHttpModeValue.Contains(DeliveryFormatDic.Value.ToString()))
+                    if (Properties.Settings.Default.H265OverHttpModeValue.Contains(deliveryFormat.Value.ToString()))
                     {
                         in_CameraInfo.H264Mode = Properties.Settings.Default.H265OverHttpMode;
                     }
-                    else if (Properties.Settings.Default.H265HttpModeValue.Contains(DeliveryFormatDic.Value.ToString()))
+                    else if (Properties.Settings.Default.H265HttpModeValue.Contains(deliveryFormat.Value.ToString()))
                     {
                         in_CameraInfo.H264Mode = Properties.Settings.Default.H265HttpMode;
                     }
@@ -773,7 +773,7 @@ namespace NetworkMoniteringnitWellatia7
                 {
                     in_CameraInfo.RxType = "0";
 
-                    if (DeliveryFormatDic.Value.ToString().Equals(d))
+                    if (deliveryFormat.Value.ToString().Equals(d))
                     {
                         in_CameraInfo.RxType = Properties.Settings.Default.RxTypeMulticastMode;
                         break;
@@ -784,15 +784,15 @@ namespace NetworkMoniteringnitWellatia7
             // 解像度
             if (cmbResolution.SelectedItem != null)
             {
-                DictionaryEntry DeliveryFormatDic = (DictionaryEntry)cmbResolution.SelectedItem;
-                in_CameraInfo.Resolution = DeliveryFormatDic.Value.ToString();
+                DictionaryEntry resolution = (DictionaryEntry)cmbResolution.SelectedItem;
+                in_CameraInfo.Resolution = resolution.Value.ToString();
             }
 
             //  フレームレート
             if (cmbFramerate.SelectedItem != null)
             {
-                DictionaryEntry DeliveryFormatDic = (DictionaryEntry)cmbFramerate.SelectedItem;
-                in_CameraInfo.fps = DeliveryFormatDic.Value.ToString();
+                DictionaryEntry framerate = (DictionaryEntry)cmbFramerate.SelectedItem;
+                in_CameraInfo.fps = framerate.Value.ToString();
             }
 
             // チャネル

@@ -124,9 +124,9 @@ namespace NetworkMoniteringnitWellatia7 {
             //確認ダイアログ
             string title = m_main.dsAileConfig.getMessageTitle( "AS001CNF005" );
             string message = m_main.dsAileConfig.getMessage( "AS007I002" );
-            Form_Confirmation dispClass = new Form_Confirmation( title, new string[] { message } );
-            DialogResult ret = dispClass.ShowDialog();
-            dispClass.Dispose();
+            Form_Confirmation confirmDialog = new Form_Confirmation( title, new string[] { message } );
+            DialogResult ret = confirmDialog.ShowDialog();
+            confirmDialog.Dispose();
 
             if( ret != DialogResult.OK ) {
                 //OK以外なら処理中止
@@ -172,7 +172,7 @@ namespace NetworkMoniteringnitWellatia7 {
                 //入力値の検証　OKなら
 
                 //アップロードファイル
-                System.Text.Encoding uTF8Encoding;
+                System.Text.Encoding utf8Encoding;
                 string uploadFile = "";
                 string uploadFileName = "";
                 string uploadUrl = "";
@@ -194,7 +194,7 @@ namespace NetworkMoniteringnitWellatia7 {
                 //JSON解析結果(変数宣言のみ)
                 int status_code;
                 string status_message = "";
-                string operate_json = "";
+                string operate_url = "";
 
                 //アップロードファイルのbyte配列
                 byte[] send_upload_data;
@@ -202,7 +202,7 @@ namespace NetworkMoniteringnitWellatia7 {
                 //オペレーションのbyte配列
                 byte[] send_operate_data;
 
-                uTF8Encoding = System.Text.Encoding.UTF8;
+                utf8Encoding = System.Text.Encoding.UTF8;
 
                 //ファイル名取得
                 uploadFile = this.txtUploadSettingFile.Text;
@@ -229,10 +229,10 @@ namespace NetworkMoniteringnitWellatia7 {
                     + "\r\nContent-Disposition: form-data; name=\"comment\"\r\n\r\n--"
                     + boundary + "\r\nContent-Disposition: form-data; name=\"file\"; filename=\"" + uploadFileName + "\""
                     + "\r\nContent-Type: application/octet-stream" + "\r\nContent-Transfer-Encoding: binary\r\n\r\n";
-                send_upload_data = uTF8Encoding.GetBytes( message_data );
+                send_upload_data = utf8Encoding.GetBytes( message_data );
 
                 message_data = "\r\n--" + boundary + "--\r\n";
-                send_operate_data = uTF8Encoding.GetBytes( message_data );
+                send_operate_data = utf8Encoding.GetBytes( message_data );
 
                 //タイムアウト
                 request.Timeout = 10000;
@@ -267,7 +267,7 @@ namespace NetworkMoniteringnitWellatia7 {
                         try {
                             getWebAccessResponse( request, 25, 50, ref wres, ref statusCode, ref logMessageId );
                             wrs = wres.GetResponseStream();
-                            sr = new StreamReader( wrs, uTF8Encoding );
+                            sr = new StreamReader( wrs, utf8Encoding );
 
                             message_data = sr.ReadToEnd();
                             sr.Close();
@@ -279,20 +279,20 @@ namespace NetworkMoniteringnitWellatia7 {
                             // is the apply-and-reboot request sent.
                             if( status_code == 0 ) {
                                 //オペレーション実行
-                                operate_json = String.Format( Properties.Settings.Default.WellatiaOperateUrl, wellatiaIpInputControl.GetAddressValue(), txtWellatiaHttpPort.Text );
+                                operate_url = String.Format( Properties.Settings.Default.WellatiaOperateUrl, wellatiaIpInputControl.GetAddressValue(), txtWellatiaHttpPort.Text );
 
                                 //オペレーションデータ送信
-                                dynamic operate_result = new DynamicJson();
-                                operate_result.btnId = "btnExecReboot";
-                                operate_result.reqType = "WELLATIA_CONF_UP_REBOOT";
-                                operate_result.targetView = -999;
+                                dynamic operate_request = new DynamicJson();
+                                operate_request.btnId = "btnExecReboot";
+                                operate_request.reqType = "WELLATIA_CONF_UP_REBOOT";
+                                operate_request.targetView = -999;
 
-                                message_data = operate_result.ToString();
-                                send_operate_data = uTF8Encoding.GetBytes( message_data );
+                                message_data = operate_request.ToString();
+                                send_operate_data = utf8Encoding.GetBytes( message_data );
 
                                 // The second request reuses the same credential so the operation
                                 // is sent with the same login as the upload.
-                                request = (HttpWebRequest)WebRequest.Create( operate_json );
+                                request = (HttpWebRequest)WebRequest.Create( operate_url );
 
                                 //認証形式
                                 request.PreAuthenticate = true;
@@ -308,7 +308,7 @@ namespace NetworkMoniteringnitWellatia7 {
                                     try {
                                         getWebAccessResponse( request, 75, 100, ref wres, ref statusCode, ref logMessageId );
                                         wrs = wres.GetResponseStream();
-                                        sr = new StreamReader( wrs, uTF8Encoding );
+                                        sr = new StreamReader( wrs, utf8Encoding );
 
                                         message_data = sr.ReadToEnd();
                                         result_json = DynamicJson.Parse( message_data );

@@ -236,8 +236,8 @@ namespace NetworkMoniteringnitWellatia7
 
             // Resets the viewer and background state before reading, so fields absent from the
             // file stay empty strings and keep the default selection.
-            iniViewerConfig();
-            iniBackgroundColorConfig();
+            initViewerConfig();
+            initBackgroundColorConfig();
             readConfigFile();
 
             viewerSettingControl.setComboBoxInitItem(cameraConfig);
@@ -381,7 +381,7 @@ namespace NetworkMoniteringnitWellatia7
         /// <summary>
         /// Viewer 表示設定の初期化
         /// </summary>
-        private void iniViewerConfig()
+        private void initViewerConfig()
         {
             List<ViewerCameraInfo> cameraDataList = new List<ViewerCameraInfo>();
             cameraConfig = new List<CameraInfo>();
@@ -400,7 +400,7 @@ namespace NetworkMoniteringnitWellatia7
         /// <summary>
         /// ライブ映像 背景色設定の初期化
         /// </summary>
-        private void iniBackgroundColorConfig()
+        private void initBackgroundColorConfig()
         {
             backgroundColorConfig = new BackgroundColorConfig(Properties.Settings.Default.DefaultBackgroundColor);
         }

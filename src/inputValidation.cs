@@ -602,30 +602,28 @@ namespace NetworkMoniteringnitWellatia7
       return retVal;
     }
 
-    public static bool validateDnsLimited(string ntp)
+    public static bool validateDnsLimited(string dns)
     {
       bool retVal = true;
 
-      string[] NtpArray = ntp.Split('.');
-
-      if (!ntp.Equals(""))
+      if (!dns.Equals(""))
       {
         #region ABCクラス+ループバックアドレス
-        int val = int.Parse(ntp.Split('.')[0]);
+        int val = int.Parse(dns.Split('.')[0]);
         if (223 < val)
         {
           return false;
         }
         #endregion
         #region ループバックアドレス
-        if (IPAddress.IsLoopback(IPAddress.Parse(ntp)))
+        if (IPAddress.IsLoopback(IPAddress.Parse(dns)))
         {
           return false;
         }
         #endregion
 
         #region 0.0.0.0
-        if (Settings.Default.All0IpAddress.Equals(ntp))
+        if (Settings.Default.All0IpAddress.Equals(dns))
         {
           return false;
         }
