@@ -798,7 +798,7 @@ namespace NetworkMoniteringnitWellatia7
             // チャネル
             if (cmbChannel.SelectedItem != null)
             {
-                DictionaryEntry channel = (DictionaryEntry)cmbChannel.SelectedItem; ;
+                DictionaryEntry channel = (DictionaryEntry)cmbChannel.SelectedItem;
                 in_CameraInfo.Ch = channel.Value.ToString();
             }
             else

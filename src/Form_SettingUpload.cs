@@ -213,7 +213,7 @@ namespace NetworkMoniteringnitWellatia7 {
 
                 //バウンダリー
                 boundary = System.Environment.TickCount.ToString();
-                request = (HttpWebRequest)WebRequest.Create( uploadUrl );
+                request = WebRequest.Create( uploadUrl );
 
                 //認証形式
                 request.PreAuthenticate = true;
@@ -245,7 +245,7 @@ namespace NetworkMoniteringnitWellatia7 {
                         // ContentLength must equal the exact byte count of the multipart header,
                         // the file and the closing boundary, or the write will not match the
                         // declared length.
-                        request.ContentLength = (long)( send_upload_data.Length + send_operate_data.Length + up_fs.Length );
+                        request.ContentLength = send_upload_data.Length + send_operate_data.Length + up_fs.Length;
                         //ここでようやく接続確認できる
                         getWebAccessRequestStream( request, 0, 25, ref stm, ref statusCode, ref logMessageId );
                         stm.Write( send_upload_data, 0, send_upload_data.Length );
@@ -292,7 +292,7 @@ namespace NetworkMoniteringnitWellatia7 {
 
                                 // The second request reuses the same credential so the operation
                                 // is sent with the same login as the upload.
-                                request = (HttpWebRequest)WebRequest.Create( operate_url );
+                                request = WebRequest.Create( operate_url );
 
                                 //認証形式
                                 request.PreAuthenticate = true;
@@ -425,7 +425,7 @@ namespace NetworkMoniteringnitWellatia7 {
 
         private void Form_SettingUpload_KeyPress( object sender, KeyPressEventArgs e ) {
             //ESCが押されたときにフォームを閉じる
-            if( e.KeyChar == (char)27 ) {
+            if( e.KeyChar == (char)Keys.Escape ) {
                 //フォーム終了
                 Close();
             }
@@ -436,9 +436,9 @@ namespace NetworkMoniteringnitWellatia7 {
         /// </summary>
         private void updateWellatiaConnectionInfo() {
             //接続情報取得
-            this.wellatiaIpInputControl.SetIPAddressFromString( NetworkMoniteringnitWellatia7.Properties.Settings.Default.wellatiaUploadIp );
-            this.txtWellatiaHttpPort.Text = NetworkMoniteringnitWellatia7.Properties.Settings.Default.wellatiaUploadPort;
-            this.txtWebUserName.Text = NetworkMoniteringnitWellatia7.Properties.Settings.Default.wellatiaUploadWebUser;
+            this.wellatiaIpInputControl.SetIPAddressFromString( Properties.Settings.Default.wellatiaUploadIp );
+            this.txtWellatiaHttpPort.Text = Properties.Settings.Default.wellatiaUploadPort;
+            this.txtWebUserName.Text = Properties.Settings.Default.wellatiaUploadWebUser;
         }
 
         /// <summary>
@@ -466,7 +466,7 @@ namespace NetworkMoniteringnitWellatia7 {
 
             //IPアドレスの整合性チェック
             try {
-                IPAddress addresstest = IPAddress.Parse( wellatiaIpInputControl.GetAddressValue() );
+                IPAddress.Parse( wellatiaIpInputControl.GetAddressValue() );
             } catch {
                 messageId = "AS007E001";
                 return false;
@@ -474,10 +474,10 @@ namespace NetworkMoniteringnitWellatia7 {
 
             //ポート番号の整合性チェック
             try {
-                int test = Int32.Parse( txtWellatiaHttpPort.Text );
+                int port = Int32.Parse( txtWellatiaHttpPort.Text );
 
                 // Any parsed value from 0 to 65535 inclusive passes this check.
-                if( test < 0 || test > 65535 ) {
+                if( port < 0 || port > 65535 ) {
                     messageId = "AS007E001";
                     return false;
                 }

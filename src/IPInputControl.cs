@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using NetworkMoniteringnitWellatia7;
-
 namespace NetworkMoniteringnitWellatia7
 {
 	/// <summary>

@@ -91,7 +91,7 @@ namespace NetworkMoniteringnitWellatia7
         public static bool isIpFormat(string data)
         {
             string splitString = ".";
-            int splitCount = data.Length - data.Replace(splitString.ToString(), "").Length;
+            int splitCount = data.Length - data.Replace(splitString, "").Length;
             //"."の数が3じゃなかったら
             if (splitCount != 3)
             {

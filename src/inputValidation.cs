@@ -329,8 +329,8 @@ namespace NetworkMoniteringnitWellatia7
         }
         else
         {
-          string ipStr = Convert.ToString(int.Parse(IpArray[ii]), 2).PadLeft(0x8, '0');
-          string subnetStr = Convert.ToString(int.Parse(SubnetArray[ii]), 2).PadLeft(0x8, '0');
+          string ipStr = Convert.ToString(int.Parse(IpArray[ii]), 2).PadLeft(8, '0');
+          string subnetStr = Convert.ToString(int.Parse(SubnetArray[ii]), 2).PadLeft(8, '0');
           string bStr = "";
           for (int jj = 0; jj < subnetStr.Length; jj++)
           {
@@ -358,9 +358,6 @@ namespace NetworkMoniteringnitWellatia7
     public static bool validateIpLimited(string ip, string subnetmask, List<CameraInfo> cameraInfo, string aileIp, string gatewayIp, bool isCamera)
     {
       bool retVal = true;
-
-      string[] IpArray = ip.Split('.');
-      string[] SubnetArray = subnetmask.Split('.');
 
       string[] NetworkArray = calcNetworkAddress(ip, subnetmask);
       string[] BroadcastArray = calcBroadcastAddress(ip, subnetmask, string.Join(".", NetworkArray));
@@ -456,7 +453,7 @@ namespace NetworkMoniteringnitWellatia7
       string SubnetBinaryString = "";
       for (int ii = 0; ii < SubnetArray.Length; ii++)
       {
-        SubnetBinaryString += Convert.ToString(int.Parse(SubnetArray[ii]), 2).PadLeft(0x8, '0');
+        SubnetBinaryString += Convert.ToString(int.Parse(SubnetArray[ii]), 2).PadLeft(8, '0');
       }
 
       #region ビットの順序が正しくないものを破棄
@@ -487,10 +484,6 @@ namespace NetworkMoniteringnitWellatia7
     public static bool validateGatewayLimited(string ip, string gateway, string subnetmask, List<CameraInfo> cameraInfo, string aileIp, bool isCamera)
     {
       bool retVal = true;
-
-      string[] IpArray = ip.Split('.');
-      string[] GatewayArray = gateway.Split('.');
-      string[] SubnetArray = subnetmask.Split('.');
 
       string[] GatewayNetworkArray = calcNetworkAddress(gateway, subnetmask);
       string[] GatewayBroadcastArray = calcBroadcastAddress(gateway, subnetmask, string.Join(".", GatewayNetworkArray));
@@ -571,8 +564,6 @@ namespace NetworkMoniteringnitWellatia7
     public static bool validateNtpLimited(string ntp)
     {
       bool retVal = true;
-
-      string[] NtpArray = ntp.Split('.');
 
       // An empty entry skips all checks and passes.
       if (!ntp.Equals(""))
