@@ -1447,12 +1447,12 @@ namespace NetworkMoniteringnitWellatia7
             if (!cameraInfo.StreamNo.Equals("") && !cameraInfo.Mode.Equals("") && !cameraInfo.H264Mode.Equals("") && !cameraInfo.RxType.Equals(""))
             {
                 int comboSelectIndex = -1;
-                int makeIndex = -1;
-                int needStreamNoMake = -1;
+                int deliveryFormatIndex = -1;
+                int streamNoOffset = -1;
 
                 if (cameraInfo.Maker == Properties.Settings.Default.cameraMakerOnvif)
                 {
-                    makeIndex = 0;
+                    deliveryFormatIndex = 0;
                 }
 
                 // Within one stream block the offsets are fixed: MJPEG 0, H.264 RTSP 1, over-HTTP
@@ -1460,7 +1460,7 @@ namespace NetworkMoniteringnitWellatia7
                 // Multicast is tested before H264Mode, so RxType decides first.
                 if (cameraInfo.StreamNo.Equals("1"))
                 {
-                    needStreamNoMake = 0;
+                    streamNoOffset = 0;
                 }
                 else
                 {
@@ -1469,12 +1469,12 @@ namespace NetworkMoniteringnitWellatia7
                     // starts at 18, and H.264 RTSP (+1) becomes value 19. This only matches when
                     // cmbItemAdd built the same numbering, using colIdx j for
                     // StreamDeliveryFormat{j}.
-                    needStreamNoMake = (int.Parse(cameraInfo.StreamNo) - 1) * CameraParamConstant.FormatList.Length;
+                    streamNoOffset = (int.Parse(cameraInfo.StreamNo) - 1) * CameraParamConstant.FormatList.Length;
                 }
 
                 if (cameraInfo.Mode.Equals(Properties.Settings.Default.MJPEGMode))
                 {
-                    comboSelectIndex = needStreamNoMake;
+                    comboSelectIndex = streamNoOffset;
                 }
                 else
                 {
@@ -1483,20 +1483,20 @@ namespace NetworkMoniteringnitWellatia7
                         if (cameraInfo.RxType.Equals(Properties.Settings.Default.RxTypeMulticastMode))
                         {
                             // Multicast (H265)
-                            comboSelectIndex = 8 + needStreamNoMake;
+                            comboSelectIndex = 8 + streamNoOffset;
                         }
                         else if (cameraInfo.H264Mode.Equals(Properties.Settings.Default.H265RTSP))
                         {
                             // RTSP (H265)
-                            comboSelectIndex = 5 + needStreamNoMake;
+                            comboSelectIndex = 5 + streamNoOffset;
                         }
                         else if (cameraInfo.H264Mode.Equals(Properties.Settings.Default.H265OverHttpMode))
                         {
-                            comboSelectIndex = 6 + needStreamNoMake;
+                            comboSelectIndex = 6 + streamNoOffset;
                         }
                         else if (cameraInfo.H264Mode.Equals(Properties.Settings.Default.H265HttpMode))
                         {
-                            comboSelectIndex = 7 + needStreamNoMake;
+                            comboSelectIndex = 7 + streamNoOffset;
                         }
                     }
                     else
@@ -1504,38 +1504,38 @@ namespace NetworkMoniteringnitWellatia7
                         if (cameraInfo.RxType.Equals(Properties.Settings.Default.RxTypeMulticastMode))
                         {
                             // Multicast
-                            comboSelectIndex = 4 + needStreamNoMake;
+                            comboSelectIndex = 4 + streamNoOffset;
                         }
                         else if (cameraInfo.H264Mode.Equals(Properties.Settings.Default.H264RTSP))
                         {
                             // RTSP
-                            comboSelectIndex = 1 + needStreamNoMake;
+                            comboSelectIndex = 1 + streamNoOffset;
                         }
                         else if (cameraInfo.H264Mode.Equals(Properties.Settings.Default.H264OverHttpMode))
                         {
-                            comboSelectIndex = 2 + needStreamNoMake;
+                            comboSelectIndex = 2 + streamNoOffset;
                         }
                         else if (cameraInfo.H264Mode.Equals(Properties.Settings.Default.H264HttpMode))
                         {
-                            comboSelectIndex = 3 + needStreamNoMake;
+                            comboSelectIndex = 3 + streamNoOffset;
                         }
                     }
                 }
 
                 // The offset computed above is a combo Value, not a position. Here it is turned
                 // into the position of the item whose Value string matches. If nothing matches,
-                // makeIndex keeps -1, or 0 for the ONVIF maker value.
+                // deliveryFormatIndex keeps -1, or 0 for the ONVIF maker value.
                 for (int index = 0; index < cmbDeliveryFormat.Items.Count; index++)
                 {
                     var dPairsItem = (DictionaryEntry)cmbDeliveryFormat.Items[index];
                     if (comboSelectIndex.ToString().Equals(dPairsItem.Value.ToString()))
                     {
-                        makeIndex = index;
+                        deliveryFormatIndex = index;
                         break;
                     }
                 }
 
-                cmbDeliveryFormat.SelectedIndex = makeIndex;
+                cmbDeliveryFormat.SelectedIndex = deliveryFormatIndex;
             }
 
             // 解像度

@@ -963,8 +963,8 @@ namespace NetworkMoniteringnitWellatia7
     #region Http_Alarm
     public struct HttpAlarmSetting
     {
-        public string httpAlarm_RecieveSleep;
-        public string httpAlarm_Recieve;
+        public string httpAlarm_ReceiveSleep;
+        public string httpAlarm_Receive;
         public string httpAlarm_ShowTime;
         public string httpAlarm_WebAuth;
         
@@ -976,8 +976,8 @@ namespace NetworkMoniteringnitWellatia7
         public HttpAlarmSetting(string alarm_recv_sleep,string alarm_recv,string alarm_show_time, string alarm_web_auth,
                                 string show_frame,string show_icon,string ring_sound, string show_camera)
         {
-            httpAlarm_RecieveSleep = alarm_recv_sleep;
-            httpAlarm_Recieve = alarm_recv;
+            httpAlarm_ReceiveSleep = alarm_recv_sleep;
+            httpAlarm_Receive = alarm_recv;
             httpAlarm_ShowTime = alarm_show_time;
             httpAlarm_WebAuth = alarm_web_auth;
 

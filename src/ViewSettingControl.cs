@@ -207,8 +207,8 @@ namespace NetworkMoniteringnitWellatia7
                 }
                 else
                 {
-                    string mess = m_main.dsAileConfig.getMessageTitle("AS001ERR004");
-                    Form_Error form_Error = new Form_Error(mess, message);
+                    string title = m_main.dsAileConfig.getMessageTitle("AS001ERR004");
+                    Form_Error form_Error = new Form_Error(title, message);
                     form_Error.ShowDialog();
                     form_Error.Dispose();
                 }
