@@ -227,10 +227,10 @@ namespace NetworkMoniteringnitWellatia7
                 if (!dic.Value.Equals(-1))
                 {
                     int makerNo = int.Parse(dic.Value.ToString());
-                    string makerValue = dic.Key.ToString();
+                    string vMakerName = dic.Key.ToString();
                     // Makers that appear more than once in the list are told apart by their
                     // display key. Both the number and the key are needed to find the model list.
-                    int makerBranchNo = m_main.dsAileConfig.getMakerBranchNo(makerNo, makerValue);
+                    int makerBranchNo = m_main.dsAileConfig.getMakerBranchNo(makerNo, vMakerName);
                     dsSettings.SupportCameraModelRow[] supportModels = m_main.dsAileConfig.getSupportModels(makerNo, makerBranchNo);
                     for (int i = 0; i < supportModels.Length; i++)
                     {
@@ -281,9 +281,9 @@ namespace NetworkMoniteringnitWellatia7
         {
             if (cmbDeliveryFormat.SelectedItem != null && cmbDeliveryFormat.SelectedIndex != -1)
             {
-                var temp = (DictionaryEntry)cmbCameraMaker.SelectedItem;
+                var maker = (DictionaryEntry)cmbCameraMaker.SelectedItem;
 
-                if (temp.Value.ToString().Equals(Properties.Settings.Default.cameraMakerNeca6))
+                if (maker.Value.ToString().Equals(Properties.Settings.Default.cameraMakerNeca6))
                 {
                     if (((DictionaryEntry)cmbDeliveryFormat.SelectedItem).Value.ToString() == "0")
                     {
@@ -357,10 +357,10 @@ namespace NetworkMoniteringnitWellatia7
             if (!dic.Value.Equals(""))
             {
                 int makerNo = int.Parse(maker.Value.ToString());
-                string makerValue = maker.Key.ToString();
+                string vMakerName = maker.Key.ToString();
                 string modelValue = dic.Value.ToString();
 
-                dsSettings.CameraSettingParamConfigRow[] initConfigSettings = m_main.dsAileConfig.getCameraModelSetting(makerNo, makerValue, modelValue);
+                dsSettings.CameraSettingParamConfigRow[] initConfigSettings = m_main.dsAileConfig.getCameraModelSetting(makerNo, vMakerName, modelValue);
                 // The model is stored before the combos are filled, so setControlDataFromConfig
                 // restores against this model.
                 in_CameraInfo.ModelName = modelValue;
@@ -1039,8 +1039,8 @@ namespace NetworkMoniteringnitWellatia7
                     setControlDataFromConfig(cameraConfigList[copyCameraTargetCameraIndex], true);
                     if (cameraConfigList[copyCameraTargetCameraIndex].Maker.Equals(Properties.Settings.Default.cameraMakerNeca6)) 
                     {
-                        lblFrameRate.Location = new Point(framerateLabelPosNeca6.X,framerateLabelPosNeca6.Y);
-                        cmbFramerate.Location = new Point(framerateComboPosNeca6.X, framerateComboPosNeca6.Y);
+                        lblFrameRate.Location = framerateLabelPosNeca6;
+                        cmbFramerate.Location = framerateComboPosNeca6;
                     }
                 }
             }
@@ -1125,7 +1125,7 @@ namespace NetworkMoniteringnitWellatia7
                     {
                         continue;
                     }
-                    string copyCameraCh = string.Format("{0}CH", ((i + 1).ToString()));
+                    string copyCameraCh = string.Format("{0}CH", i + 1);
                     cmbCopyCameraCandidate.Items.Add(new DictionaryEntry(copyCameraCh, i));
                 }
                 if (cmbCopyCameraCandidate.Items.Count != 0)
@@ -1317,33 +1317,33 @@ namespace NetworkMoniteringnitWellatia7
                 // JVCはモデル名からメーカーの枝番を取得して選択する
                 if (cameraInfo.Maker.Equals(Properties.Settings.Default.cameraMakerJVC))
                 {
-                    int cameraDropDownIndex = m_main.dsAileConfig.getMakerBranchNoFromModelName(
+                    int makerBranchNo = m_main.dsAileConfig.getMakerBranchNoFromModelName(
                                         int.Parse(cameraInfo.Maker),
                                         modelName);
 
-                    int cameraMakerIndex = m_main.dsAileConfig.getMakerViewIndex(int.Parse(cameraInfo.Maker), cameraDropDownIndex);
+                    int cameraMakerIndex = m_main.dsAileConfig.getMakerViewIndex(int.Parse(cameraInfo.Maker), makerBranchNo);
                     cmbCameraMaker.SelectedIndex = cameraMakerIndex;
                 }
                 // Panasonicはモデル名からPanasonicかPanasonicBBかを判定して選択する
                 if (cameraInfo.Maker.Equals(Properties.Settings.Default.cameraMakerPanasonic))
                 {
                     var modelList = m_main.dsAileConfig.getSupportModelNames(Int32.Parse(cameraInfo.Maker), 1);
-                    int panasonicCameraValue = -1;
+                    int panasonicMakerNo = -1;
                     // A model missing from branch 1 of this maker is looked up under the
                     // cameraMakerPanasonicBB maker value instead.
                     if (!(modelList.Contains(modelName)))
                     {
-                        panasonicCameraValue = Int32.Parse(Properties.Settings.Default.cameraMakerPanasonicBB);
+                        panasonicMakerNo = Int32.Parse(Properties.Settings.Default.cameraMakerPanasonicBB);
                     }
                     else
                     {
-                        panasonicCameraValue = Int32.Parse(cameraInfo.Maker);
+                        panasonicMakerNo = Int32.Parse(cameraInfo.Maker);
                     }
-                    int cameraDropDownIndex = m_main.dsAileConfig.getMakerBranchNoFromModelName(
-                        panasonicCameraValue,
+                    int makerBranchNo = m_main.dsAileConfig.getMakerBranchNoFromModelName(
+                        panasonicMakerNo,
                         modelName);
 
-                    int cameraMakerIndex = m_main.dsAileConfig.getMakerViewIndex(panasonicCameraValue, cameraDropDownIndex);
+                    int cameraMakerIndex = m_main.dsAileConfig.getMakerViewIndex(panasonicMakerNo, makerBranchNo);
                     cmbCameraMaker.SelectedIndex = cameraMakerIndex;
                 }
 
@@ -1430,7 +1430,7 @@ namespace NetworkMoniteringnitWellatia7
             }
 
             // マルチキャスト情報
-            if (cameraInfo.RxType.Equals("1"))
+            if (cameraInfo.RxType.Equals(Properties.Settings.Default.RxTypeMulticastMode))
             {
                 if (!cameraInfo.MCAddress.Equals(""))
                 {
@@ -2087,17 +2087,17 @@ namespace NetworkMoniteringnitWellatia7
             // the PanaCamGXE500 model already uses that channel. The first free channel position
             // is returned, and 0 is returned when all four are taken. Ch must be "1" to "4" for
             // those entries.
-            int[] temp = new int[4];
+            int[] usedChannels = new int[4];
             for (int i = 0; i < cameraConfigList.Count; i++)
             {
                 if (cameraConfigList[i].ModelName.Equals(Properties.Settings.Default.PanaCamGXE500))
                 {
-                    temp[int.Parse(cameraConfigList[i].Ch) - 1] = 1;
+                    usedChannels[int.Parse(cameraConfigList[i].Ch) - 1] = 1;
                 }
             }
-            for (int i = 0; i < temp.Length; i++)
+            for (int i = 0; i < usedChannels.Length; i++)
             {
-                if (temp[i] == 0)
+                if (usedChannels[i] == 0)
                 {
                     channelIndex = i;
                     break;
@@ -2207,7 +2207,7 @@ namespace NetworkMoniteringnitWellatia7
                         cameraInfo.IPtype = "1";
                     }
                 }
-                catch { addr = IPAddress.Parse("0.0.0.0"); }
+                catch { addr = IPAddress.Any; }
             }
             else
             {
@@ -2449,7 +2449,7 @@ namespace NetworkMoniteringnitWellatia7
                     {
                         addr_mc = IPAddress.Parse(MCIPInputControl.GetAddressValue());
                     }
-                    catch { addr_mc = IPAddress.Parse("0.0.0.0"); }
+                    catch { addr_mc = IPAddress.Any; }
 
                     if (addr_mc.AddressFamily == AddressFamily.InterNetwork)
                     {
