@@ -1789,7 +1789,7 @@ namespace NetworkMoniteringnitWellatia7
 
         }
 
-        private void setEditControlEnabled(bool enabled, Point lblframerate_location, Point cmbframerate_location)
+        private void setEditControlEnabled(bool enabled, Point framerateLabelPos, Point framerateComboPos)
         {
             //カメラ名
             txtCameraName.Enabled = enabled;
@@ -1805,8 +1805,8 @@ namespace NetworkMoniteringnitWellatia7
             btnConfirm.Enabled = enabled;
             // The frame rate row moves because the cameraMakerNeca6 layout hides resolution and
             // moves frame rate up into its row.
-            lblFrameRate.Location = lblframerate_location;
-            cmbFramerate.Location = cmbframerate_location;
+            lblFrameRate.Location = framerateLabelPos;
+            cmbFramerate.Location = framerateComboPos;
 
             setMulticastControlEnabled(enabled);
         }
@@ -1936,7 +1936,6 @@ namespace NetworkMoniteringnitWellatia7
             ref int cameraEachConfigSelectedDefault)
         {
             int rowDefaultValue = -1;
-            int existCount = 0;
             if (cameraSettings == null)
             {
                 return;
@@ -2008,7 +2007,6 @@ namespace NetworkMoniteringnitWellatia7
                             cmbObj.Items.Add(new DictionaryEntry(
                                     paramWord,   //ParamWord
                                     paramValue));    //Value
-                            existCount++;
                             cmbItemIndex = cmbItemIndex + 1;
                         }
                     }
@@ -2620,10 +2618,9 @@ namespace NetworkMoniteringnitWellatia7
                 if (cmbCameraMaker.SelectedItem != null)
                 {
                     DictionaryEntry maker = (DictionaryEntry)cmbCameraMaker.SelectedItem;
-                    string validateString = maker.Value.ToString();
                     // 認証なし対象
-                    if (maker.Value.ToString().Equals(Properties.Settings.Default.cameraMakerMeLook3.ToString())
-                        || maker.Value.ToString().Equals(Properties.Settings.Default.cameraMakerNeca6.ToString()))
+                    if (maker.Value.ToString().Equals(Properties.Settings.Default.cameraMakerMeLook3)
+                        || maker.Value.ToString().Equals(Properties.Settings.Default.cameraMakerNeca6))
                     {
                         // Makers without authentication must have an empty user name and password.
                         if (!txtCameraUserName.Text.Equals("")
@@ -2647,7 +2644,7 @@ namespace NetworkMoniteringnitWellatia7
                         }
                     }
                     //メーカーがNeca-6で、ユニットとユニット内カメラ数の未選択が存在するか
-                    if (maker.Value.ToString().Equals(Properties.Settings.Default.cameraMakerNeca6.ToString()))
+                    if (maker.Value.ToString().Equals(Properties.Settings.Default.cameraMakerNeca6))
                     {
                         if (cmbUnit.SelectedIndex == -1 || cmbUnit.SelectedItem == null)
                         {

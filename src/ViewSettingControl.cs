@@ -314,9 +314,9 @@ namespace NetworkMoniteringnitWellatia7
             if (isAlterConfigContents(ctrl))
             {
                 string title = m_main.dsAileConfig.getMessageTitle("AS001CNF002");
-                string context = m_main.dsAileConfig.getMessage("AS001I007");
+                string message = m_main.dsAileConfig.getMessage("AS001I007");
 
-                Form_Confirmation form_confirmation = new Form_Confirmation(title, new string[] { context });
+                Form_Confirmation form_confirmation = new Form_Confirmation(title, new string[] { message });
                 form_confirmation.btnOKEvent += new Form_Confirmation.OK(confirmOKEvent);
                 form_confirmation.btnCancelEvent += new Form_Confirmation.Cancel(confirmCancelEvent);
 
@@ -730,13 +730,13 @@ namespace NetworkMoniteringnitWellatia7
             switch (startViewerInt)
             {
                 case 10:        //６分割A：１＋３＋ワイプ２＋ワイプ１
-                    returnValue = string.Format("{0}", 3);
+                    returnValue = "3";
                     break;
                 case 11:        //６分割B：１＋３＋ワイプ２＋ワイプ１＋(ワイプ２右下一部)
-                    returnValue = string.Format("{0}", 8);
+                    returnValue = "8";
                     break;
                 default:
-                    returnValue = string.Format("{0}", startViewerInt);
+                    returnValue = startViewerInt.ToString();
                     break;
             }
 
