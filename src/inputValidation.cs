@@ -4,7 +4,6 @@ using System.Text;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 
-using NetworkMoniteringnitWellatia7;
 using NetworkMoniteringnitWellatia7.Properties;
 
 namespace NetworkMoniteringnitWellatia7
@@ -33,7 +32,7 @@ namespace NetworkMoniteringnitWellatia7
       {
         try
         {
-          IPAddress ip = IPAddress.Parse(ipFormatString);
+          IPAddress.Parse(ipFormatString);
         }
         catch
         {
@@ -102,7 +101,7 @@ namespace NetworkMoniteringnitWellatia7
       {
         try
         {
-          IPAddress ip = IPAddress.Parse(ipFormatString);
+          IPAddress.Parse(ipFormatString);
         }
         catch
         {
@@ -186,7 +185,7 @@ namespace NetworkMoniteringnitWellatia7
       {
         try
         {
-          IPAddress ip = IPAddress.Parse(ipFormatString);
+          IPAddress.Parse(ipFormatString);
         }
         catch
         {
@@ -664,7 +663,6 @@ namespace NetworkMoniteringnitWellatia7
       // be told apart from the format error AS002E001.
       if(retval)
       {
-        int value = Convert.ToInt32(port);
         if (Settings.Default.AppForbiddenPort.Contains(port))
         {
           messageId = "AS002E012";
@@ -695,7 +693,7 @@ namespace NetworkMoniteringnitWellatia7
       {
         try
         {
-          IPAddress ip = IPAddress.Parse(ipFormatString);
+          IPAddress.Parse(ipFormatString);
         }
         catch
         {
@@ -728,7 +726,7 @@ namespace NetworkMoniteringnitWellatia7
       {
         try
         {
-          IPAddress ip = IPAddress.Parse(ipFormatString);
+          IPAddress.Parse(ipFormatString);
         }
         catch
         {

@@ -13,7 +13,7 @@ namespace NetworkMoniteringnitWellatia7
         static List<string> generatedMacList = new List<string>();
         public static void initialize()
         {
-            generatedMacList = new List<string>() { };
+            generatedMacList = new List<string>();
         }
 
         public static void deleteMacAddress(string macAddress)
@@ -56,7 +56,7 @@ namespace NetworkMoniteringnitWellatia7
                     macAddr[i] = rnd.Next(0, 255);
                 }
 
-                genMac = string.Format("{0, 00:X2}:{1, 00:X2}:{2, 00:X2}:{3, 00:X2}:{4, 00:X2}:{5, 00:X2}"
+                genMac = string.Format("{0:X2}:{1:X2}:{2:X2}:{3:X2}:{4:X2}:{5:X2}"
                     , macAddr[0], macAddr[1], macAddr[2], macAddr[3], macAddr[4], macAddr[5]);
                 // With an empty list any result is unique, so the duplicate check is skipped.
                 if(generatedMacList.Count == 0)
