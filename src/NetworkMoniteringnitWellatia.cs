@@ -355,7 +355,6 @@ namespace NetworkMoniteringnitWellatia7
         {
             DataGridView dgv = dgvCameraList;            
             int idx = 0;
-            int maxCameraNumber = getMaxCameraNumber();
             // The MAC register is rebuilt from scratch on every refresh, so it holds exactly the
             // MACs of cameras listed below.
             macAddressGenerator.initialize();
@@ -529,8 +528,6 @@ namespace NetworkMoniteringnitWellatia7
         {
             DataGridView dgv = dgvCameraList;
             cur_page = 0;
-            int ba = cur_page * Properties.Settings.Default.MaxCameraViewPerPage;
-            int ea = (cur_page + 1) * Properties.Settings.Default.MaxCameraViewPerPage;
             
             // Rows are added before the button columns, so adding those columns creates a button
             // cell in every existing row. The casts below depend on that.
@@ -659,13 +656,13 @@ namespace NetworkMoniteringnitWellatia7
 
         private void isVisibleCameraListRows(DataGridView dgv)
         {
-            // Shows rows from ba up to but not including ea. With 8 rows per page, page 1 shows
-            // rows 8 to 15.
-            int ba = cur_page * Properties.Settings.Default.MaxCameraViewPerPage;
-            int ea = (cur_page + 1) * Properties.Settings.Default.MaxCameraViewPerPage;
+            // Shows rows from firstRow up to but not including endRow. With 8 rows per page, page 1
+            // shows rows 8 to 15.
+            int firstRow = cur_page * Properties.Settings.Default.MaxCameraViewPerPage;
+            int endRow = (cur_page + 1) * Properties.Settings.Default.MaxCameraViewPerPage;
             for (int i = 0; i < dgv.Rows.Count; i++)
             {
-                if (i >= ba && i < ea)
+                if (i >= firstRow && i < endRow)
                 {
                     dgv.Rows[i].Visible = true;
                 }
