@@ -162,7 +162,7 @@ namespace NetworkMoniteringnitWellatia7
             this.btnConfirm.TabIndex = 19;
             this.btnConfirm.Text = "登録";
             this.btnConfirm.UseVisualStyleBackColor = true;
-            this.btnConfirm.Click += new System.EventHandler(this.Confirm_Click);
+            this.btnConfirm.Click += new System.EventHandler(this.btnConfirm_Click);
             // 
             // btnBack
             // 

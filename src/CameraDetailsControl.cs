@@ -605,7 +605,7 @@ namespace NetworkMoniteringnitWellatia7
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Confirm_Click(object sender, EventArgs e)
+        private void btnConfirm_Click(object sender, EventArgs e)
         {
             // OK,キャンセルで分岐されている
             Form_Confirmation form = new Form_Confirmation(Properties.Resources.CAMERASETTING, new string[] { m_main.dsAileConfig.getMessage("AS001I004") });

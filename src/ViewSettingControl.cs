@@ -145,7 +145,7 @@ namespace NetworkMoniteringnitWellatia7
         /// </summary>
         /// <param name="sender">入力元情報</param>
         /// <param name="e">KeyPressイベント情報</param>
-        private void txtBoxSecond_KeyPress(object sender, KeyPressEventArgs e)
+        private void txtViewerSeqInterval_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Limits typing to numeric input, so the later int.Parse in validation sees digits
             // only.
@@ -156,7 +156,7 @@ namespace NetworkMoniteringnitWellatia7
         /// </summary>
         /// <param name="sender">入力元情報</param>
         /// <param name="e">TextChangedイベント情報</param>
-        private void txtBoxSecond_TextChanged(object sender, EventArgs e)
+        private void txtViewerSeqInterval_TextChanged(object sender, EventArgs e)
         {
             LimitedInputText.TextChange_Numeric((TextBox)sender, e);
         }
@@ -1054,8 +1054,8 @@ namespace NetworkMoniteringnitWellatia7
             this.txtViewerSeqInterval.TabIndex = 2;
             this.txtViewerSeqInterval.Text = "10";
             this.txtViewerSeqInterval.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtViewerSeqInterval.TextChanged += new System.EventHandler(this.txtBoxSecond_TextChanged);
-            this.txtViewerSeqInterval.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtBoxSecond_KeyPress);
+            this.txtViewerSeqInterval.TextChanged += new System.EventHandler(this.txtViewerSeqInterval_TextChanged);
+            this.txtViewerSeqInterval.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtViewerSeqInterval_KeyPress);
             // 
             // cmbLiveviewFitting
             // 
