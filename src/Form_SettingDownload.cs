@@ -87,7 +87,7 @@ namespace NetworkMoniteringnitWellatia7 {
         /// 設定ファイルダウンロードクリック時の動作です
         /// </summary>
         private void btnSettingDownload_Click(object sender, EventArgs e) {
-            bool errFlag = true;
+            bool successFlag = true;
             string error = "";
             string messageId = "";
             Cursor cursor = Cursor.Current;
@@ -101,11 +101,11 @@ namespace NetworkMoniteringnitWellatia7 {
             Properties.Settings.Default.Save();
 
             // 確認ダイアログ
-            string titleM = m_main.dsAileConfig.getMessageTitle("AS001CNF004");
+            string title = m_main.dsAileConfig.getMessageTitle("AS001CNF004");
             string message = m_main.dsAileConfig.getMessage("AS006I001");
-            Form_Confirmation fcf = new Form_Confirmation(titleM, new string[] { message });
-            DialogResult dialogResult = fcf.ShowDialog();
-            fcf.Dispose();
+            Form_Confirmation confirmDialog = new Form_Confirmation(title, new string[] { message });
+            DialogResult dialogResult = confirmDialog.ShowDialog();
+            confirmDialog.Dispose();
             // Returning here happens before the button is disabled, so nothing needs restoring.
             if (!dialogResult.Equals(DialogResult.OK)) return;
 
@@ -114,7 +114,7 @@ namespace NetworkMoniteringnitWellatia7 {
             btnSettingDownload.Enabled = false;
             // 入力内容チェック
             if (!inputValidate(ref messageId)) {
-                errFlag = false;
+                successFlag = false;
                 error = "AS001ERR004";
             }
             else {
@@ -123,7 +123,7 @@ namespace NetworkMoniteringnitWellatia7 {
                 Cursor.Current = Cursors.WaitCursor;
                 // wellatia seriesのファームウェアバージョンチェック
                 if (!m_main.checkFirVersion(TransferType.DOWNLOAD, ref messageId, wellatiaIpInputControl.GetAddressValue(), txtWellatiaHttpPort.Text, txtWebUserName.Text, txtWebAccessPasswd.Text, ref statusCode)) {
-                    errFlag = false;
+                    successFlag = false;
                     if (messageId.Equals("AS006E006")) {
                         // ファームウェアバージョン不一致
                         error = "AS001ERR011";
@@ -135,7 +135,7 @@ namespace NetworkMoniteringnitWellatia7 {
                 }
             }
 
-            if (errFlag) {
+            if (successFlag) {
                 // 入力値チェックが正常のとき
                 //　エンコーディングはUTF8
                 Encoding enc = Encoding.UTF8;
@@ -255,14 +255,14 @@ namespace NetworkMoniteringnitWellatia7 {
                                 rsStream.Close();
 
                                 // ファイルの保存先を指定
-                                Boolean breakFlag = true;
+                                Boolean fileSelected = true;
                                 Boolean saveOK = false;
                                 String selectFile = "";
                                 // The wait panel is hidden before the save dialog so the user can
                                 // work with the form.
                                 pnlDownloadWait.Visible = false;
                                 // The dialog repeats while the chosen file is locked by another
-                                // process. Cancel leaves the loop with breakFlag false, which
+                                // process. Cancel leaves the loop with fileSelected false, which
                                 // skips saving and import.
                                 while (!saveOK) {
                                     if (wellatiaSettingSaveFileDialog.ShowDialog() == DialogResult.OK) {
@@ -271,9 +271,9 @@ namespace NetworkMoniteringnitWellatia7 {
                                         if (File.Exists(selectFile)) {
                                             if (m_main.isFileLocked(selectFile)) {
                                                 //  エラー表示 (選択したファイルはファイルが開かれている。ファイルを閉じてから操作してください。)
-                                                titleM = m_main.dsAileConfig.getMessageTitle("AS001ERR006");
+                                                title = m_main.dsAileConfig.getMessageTitle("AS001ERR006");
                                                 message = m_main.dsAileConfig.getMessage("AS001E006");
-                                                Form_Error fe = new Form_Error(titleM, message);
+                                                Form_Error fe = new Form_Error(title, message);
                                                 fe.ShowDialog();
                                                 fe.Dispose();
 
@@ -288,13 +288,13 @@ namespace NetworkMoniteringnitWellatia7 {
                                         }
                                     }
                                     else {
-                                        breakFlag = false;
+                                        fileSelected = false;
                                         saveOK = true;
                                     }
                                 }
 
                                 // ファイルの保存
-                                if (breakFlag) {
+                                if (fileSelected) {
                                     // File.Copy without overwrite throws if the target exists, so
                                     // an existing file is deleted first.
                                     if (File.Exists(selectFile)) {
@@ -318,7 +318,7 @@ namespace NetworkMoniteringnitWellatia7 {
                             }
                             catch {
                                 //　HTTP接続エラーが発生
-                                errFlag = false;
+                                successFlag = false;
                                 error = "AS001ERR009";
                                 messageId = "AS006E005";
                             }
@@ -333,7 +333,7 @@ namespace NetworkMoniteringnitWellatia7 {
                         }
                         catch {
                             //　HTTP接続エラーが発生
-                            errFlag = false;
+                            successFlag = false;
                             error = "AS001ERR009";
                             // The request helper has set its own message, such as AS006E003 with
                             // the HTTP status; any other failure here is a connection error.
@@ -359,7 +359,7 @@ namespace NetworkMoniteringnitWellatia7 {
                     }
                     else {
                         // エラー応答
-                        errFlag = false;
+                        successFlag = false;
                         error = "AS001ERR007";
                         // The device's own text replaces the confirmation message. It is shown
                         // only when no messageId was set, with line breaks written as <BR> in any
@@ -369,7 +369,7 @@ namespace NetworkMoniteringnitWellatia7 {
                 }
                 catch {
                     // HTTP接続エラーが発生
-                    errFlag = false;
+                    successFlag = false;
                     error = "AS001ERR008";
                 }
                 finally {
@@ -378,11 +378,11 @@ namespace NetworkMoniteringnitWellatia7 {
                 }
             }
 
-            if (!errFlag) {
+            if (!successFlag) {
                 //　エラーが存在する場合
                 downloadProgressBar.Value = 100;
                 // エラータイトル生成
-                titleM = m_main.dsAileConfig.getMessageTitle(error);
+                title = m_main.dsAileConfig.getMessageTitle(error);
                 // エラーメッセージ生成
                 if (!messageId.Equals("")) {
                     message = m_main.dsAileConfig.getMessage(messageId);
@@ -397,7 +397,7 @@ namespace NetworkMoniteringnitWellatia7 {
                         message = String.Format(message, Properties.Settings.Default.WellatiaTargetVersion);
                     }
                 }
-                Form_Error fe = new Form_Error(titleM, message);
+                Form_Error fe = new Form_Error(title, message);
                 fe.ShowDialog();
                 fe.Dispose();
             }
