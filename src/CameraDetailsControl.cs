@@ -40,7 +40,7 @@ namespace NetworkMoniteringnitWellatia7
 
         //カメラメーカー
         private int makerSelectedIndex = -1;
-        private int b_makerSelectedIndex = -1;  //内部処理に利用する退避用
+        private int previousMakerSelectedIndex = -1;  //内部処理に利用する退避用
 
         // モデル
         private int modelSelectedIndex = -1;
@@ -208,7 +208,7 @@ namespace NetworkMoniteringnitWellatia7
             {
                 // The previous maker index is kept. The model handler compares it to tell a maker
                 // change from a repeated event.
-                b_makerSelectedIndex = makerSelectedIndex;
+                previousMakerSelectedIndex = makerSelectedIndex;
                 makerSelectedIndex = cmbCameraMaker.SelectedIndex;
                 // Whatever is on screen is saved into in_CameraInfo before the controls are
                 // cleared for the new maker.
@@ -316,7 +316,7 @@ namespace NetworkMoniteringnitWellatia7
             if (makerSelectedIndex == cmbCameraMaker.SelectedIndex
                 && modelSelectedIndex != -1 
                 && modelSelectedIndex == cmbModelName.SelectedIndex 
-                && b_makerSelectedIndex == makerSelectedIndex)
+                && previousMakerSelectedIndex == makerSelectedIndex)
             {
                 // 前回処理のメーカーとモデルが一致している場合は何もしない。
                 return;
