@@ -2108,10 +2108,10 @@ namespace NetworkMoniteringnitWellatia7
         /// <summary>
         /// 入力内容、存在内容から出力及び表示用の情報を作成
         /// </summary>
-        /// <param name="cameraId"></param>
+        /// <param name="cameraIndex"></param>
         /// <param name="cameraConfig"></param>
         /// <param name="isSave"></param>
-        private void setConfigOutDataForView(int cameraId, ref List<CameraInfo> cameraConfig, bool isSave)
+        private void setConfigOutDataForView(int cameraIndex, ref List<CameraInfo> cameraConfig, bool isSave)
         {
             CameraInfo cameraInfo = new CameraInfo();
             DictionaryEntry maker = new DictionaryEntry("", "");
@@ -2241,14 +2241,14 @@ namespace NetworkMoniteringnitWellatia7
             cameraInfo.Subnet = networkConfig.subnetMask;
             // A subnet or gateway already stored on the entry takes precedence over the unit's
             // network config. The network config applies only when the entry has none.
-            if (!cameraConfig[cameraId].Subnet.Equals(""))
+            if (!cameraConfig[cameraIndex].Subnet.Equals(""))
             {
-                cameraInfo.Subnet = cameraConfig[cameraId].Subnet;
+                cameraInfo.Subnet = cameraConfig[cameraIndex].Subnet;
             }
             cameraInfo.Gateway = networkConfig.gateway;
-            if (!cameraConfig[cameraId].Gateway.Equals(""))
+            if (!cameraConfig[cameraIndex].Gateway.Equals(""))
             {
-                cameraInfo.Gateway = cameraConfig[cameraId].Gateway;
+                cameraInfo.Gateway = cameraConfig[cameraIndex].Gateway;
             }
             cameraInfo.DNS1 = "";
             cameraInfo.DNS2 = "";
@@ -2261,7 +2261,7 @@ namespace NetworkMoniteringnitWellatia7
             {
                 if (overlay.Value.Equals(""))
                 {
-                    cameraInfo.Overlay = cameraConfig[cameraId].Overlay;
+                    cameraInfo.Overlay = cameraConfig[cameraIndex].Overlay;
                 }
                 else
                 {
@@ -2271,20 +2271,20 @@ namespace NetworkMoniteringnitWellatia7
             else
             {
                 // デフォルト設定を利用する部分の白紙対応
-                if (cameraConfig[cameraId].Overlay.Equals(""))
+                if (cameraConfig[cameraIndex].Overlay.Equals(""))
                 {
                     cameraInfo.Overlay = "0";
                 }
                 else
                 {
-                    cameraInfo.Overlay = cameraConfig[cameraId].Overlay;
+                    cameraInfo.Overlay = cameraConfig[cameraIndex].Overlay;
                 }
             }
             if (cmbRotation.Enabled)
             {
                 if (rotation.Value.Equals(""))
                 {
-                    cameraInfo.Rotation = cameraConfig[cameraId].Rotation;
+                    cameraInfo.Rotation = cameraConfig[cameraIndex].Rotation;
                 }
                 else
                 {
@@ -2294,13 +2294,13 @@ namespace NetworkMoniteringnitWellatia7
             else
             {
                 // デフォルト設定を利用する部分の白紙対応
-                if (cameraConfig[cameraId].Rotation.Equals(""))
+                if (cameraConfig[cameraIndex].Rotation.Equals(""))
                 {
                     cameraInfo.Rotation = "0";
                 }
                 else
                 {
-                    cameraInfo.Rotation = cameraConfig[cameraId].Rotation;
+                    cameraInfo.Rotation = cameraConfig[cameraIndex].Rotation;
                 }
             }
             cameraInfo.EasyError = "0";
@@ -2370,13 +2370,13 @@ namespace NetworkMoniteringnitWellatia7
                 cameraInfo.Mode = Properties.Settings.Default.MJPEGMode;
                 // MJPEG does not use H264Mode, but the stored H.264 setting is carried over. RTSP
                 // is used only when none is stored.
-                if (cameraConfig[cameraId].H264Mode == null || cameraConfig[cameraId].H264Mode.Equals(""))
+                if (cameraConfig[cameraIndex].H264Mode == null || cameraConfig[cameraIndex].H264Mode.Equals(""))
                 {
                     cameraInfo.H264Mode = Properties.Settings.Default.H264RTSP;
                 }
                 else
                 {
-                    cameraInfo.H264Mode = cameraConfig[cameraId].H264Mode;
+                    cameraInfo.H264Mode = cameraConfig[cameraIndex].H264Mode;
                 }
 
             }
@@ -2424,7 +2424,7 @@ namespace NetworkMoniteringnitWellatia7
             // An entry with an ID already exists, so it keeps its ONVIF values and gets multicast
             // values from the controls. A new entry, with an empty ID, gets blank multicast values
             // and ONVIF defaults.
-            if (!cameraConfig[cameraId].ID.Equals(""))
+            if (!cameraConfig[cameraIndex].ID.Equals(""))
             {
                 // RxType is reset to "0" on every pass and set to multicast mode only on a match.
                 // It ends at "0" when the format is not a multicast value. If the list is empty,
@@ -2470,30 +2470,30 @@ namespace NetworkMoniteringnitWellatia7
                 // An empty multicast port is stored as "0" rather than as an empty string.
                 cameraInfo.MCDataPort = txtMCPortNumber.Text.Equals("") ? "0" : UtilString.TrimHeadZeroString(txtMCPortNumber.Text);
                 cameraInfo.MCReportPort = "0";
-                cameraInfo.OnvifProfileType = cameraConfig[cameraId].OnvifProfileType;
-                cameraInfo.OnvifProfile = cameraConfig[cameraId].OnvifProfile;
-                cameraInfo.OnvifOverHttp = cameraConfig[cameraId].OnvifOverHttp;
-                cameraInfo.OnvifStreamType = cameraConfig[cameraId].OnvifStreamType;
-                cameraInfo.OnvifFps = cameraConfig[cameraId].OnvifFps;
-                cameraInfo.OnvifWidth = cameraConfig[cameraId].OnvifWidth;
-                cameraInfo.OnvifHeight = cameraConfig[cameraId].OnvifHeight;
+                cameraInfo.OnvifProfileType = cameraConfig[cameraIndex].OnvifProfileType;
+                cameraInfo.OnvifProfile = cameraConfig[cameraIndex].OnvifProfile;
+                cameraInfo.OnvifOverHttp = cameraConfig[cameraIndex].OnvifOverHttp;
+                cameraInfo.OnvifStreamType = cameraConfig[cameraIndex].OnvifStreamType;
+                cameraInfo.OnvifFps = cameraConfig[cameraIndex].OnvifFps;
+                cameraInfo.OnvifWidth = cameraConfig[cameraIndex].OnvifWidth;
+                cameraInfo.OnvifHeight = cameraConfig[cameraIndex].OnvifHeight;
                 cameraInfo.ModelName = modelName.Value.ToString();
 
-                cameraInfo.OnvifMcMethod = cameraConfig[cameraId].OnvifMcMethod;
+                cameraInfo.OnvifMcMethod = cameraConfig[cameraIndex].OnvifMcMethod;
 
                 if (cameraInfo.Maker.Equals(Properties.Settings.Default.cameraMakerOnvif))
                 {
                     cameraInfo.Resolution = Properties.Settings.Default.OnvifNoEntryValue;
 
                     //Onvifの場合は、登録済みのモデル名を引き継ぐ
-                    if (cameraConfig[cameraId].Maker.Equals(cameraInfo.Maker)
-                        && !cameraConfig[cameraId].ModelName.Equals(Properties.Settings.Default.OnvifNewEntryModelName))
+                    if (cameraConfig[cameraIndex].Maker.Equals(cameraInfo.Maker)
+                        && !cameraConfig[cameraIndex].ModelName.Equals(Properties.Settings.Default.OnvifNewEntryModelName))
                     {
-                        cameraInfo.ModelName = cameraConfig[cameraId].ModelName;
+                        cameraInfo.ModelName = cameraConfig[cameraIndex].ModelName;
                     }
 
                     //ONVIFでHTTPの場合、H264をHTTPに変換
-                    if (cameraConfig[cameraId].OnvifOverHttp.Equals(Properties.Settings.Default.OnvifRtspTypeHttp))
+                    if (cameraConfig[cameraIndex].OnvifOverHttp.Equals(Properties.Settings.Default.OnvifRtspTypeHttp))
                     {
                         cameraInfo.H264Mode = Properties.Settings.Default.H264OverHttpMode;
                     }
@@ -2523,25 +2523,25 @@ namespace NetworkMoniteringnitWellatia7
             //保存中かのチェック
             if (!isSave)
             {
-                if (!cameraConfig[cameraId].RxType.Equals(""))
+                if (!cameraConfig[cameraIndex].RxType.Equals(""))
                 {
-                    cameraInfo.RxType = cameraConfig[cameraId].RxType;
+                    cameraInfo.RxType = cameraConfig[cameraIndex].RxType;
                 }
-                if (!cameraConfig[cameraId].MCIPtype.Equals(""))
+                if (!cameraConfig[cameraIndex].MCIPtype.Equals(""))
                 {
-                    cameraInfo.MCIPtype = cameraConfig[cameraId].MCIPtype;
+                    cameraInfo.MCIPtype = cameraConfig[cameraIndex].MCIPtype;
                 }
-                if (!cameraConfig[cameraId].MCAddress.Equals(""))
+                if (!cameraConfig[cameraIndex].MCAddress.Equals(""))
                 {
-                    cameraInfo.MCAddress = cameraConfig[cameraId].MCAddress;
+                    cameraInfo.MCAddress = cameraConfig[cameraIndex].MCAddress;
                 }
-                if (!cameraConfig[cameraId].MCDataPort.Equals(""))
+                if (!cameraConfig[cameraIndex].MCDataPort.Equals(""))
                 {
-                    cameraInfo.MCDataPort = cameraConfig[cameraId].MCDataPort;
+                    cameraInfo.MCDataPort = cameraConfig[cameraIndex].MCDataPort;
                 }
-                if (!cameraConfig[cameraId].MCReportPort.Equals(""))
+                if (!cameraConfig[cameraIndex].MCReportPort.Equals(""))
                 {
-                    cameraInfo.MCReportPort = cameraConfig[cameraId].MCReportPort;
+                    cameraInfo.MCReportPort = cameraConfig[cameraIndex].MCReportPort;
                 }
             }
 
@@ -2551,11 +2551,11 @@ namespace NetworkMoniteringnitWellatia7
                 m_main.convertH264HttpMode2H264OverHttp(ref cameraInfo, new string[] { Properties.Settings.Default.cameraMakerSonyG6 });
             }
 
-            // A cameraId past the end of the list appends the entry. Otherwise the slot is
+            // A cameraIndex past the end of the list appends the entry. Otherwise the slot is
             // replaced.
-            if (cameraId < cameraConfig.Count)
+            if (cameraIndex < cameraConfig.Count)
             {
-                cameraConfig[cameraId] = cameraInfo;
+                cameraConfig[cameraIndex] = cameraInfo;
             }
             else
             {

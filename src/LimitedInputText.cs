@@ -157,9 +157,9 @@ namespace NetworkMoniteringnitWellatia7
             {
                 
                 string org = escapeSymbols[i].ToString();
-                string esk = "\\" + org;
+                string escaped = "\\" + org;
 
-                txt = txt.Replace(org, esk);
+                txt = txt.Replace(org, escaped);
             }
             return txt;
         }
